@@ -1285,8 +1285,8 @@ namespace CONTROLADOR
 								log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: L02.");
 							}
 							pai.interrompeEnsaio = false;
-							aguarda = 3;
-							resultado.resultadoLC.medidas[numero_medidas].ifugaCA = 3;
+							aguarda = 2;
+							pai.comunicacao.codErroRecebido = 3;
 							break;
 						}
 						System.Threading.Thread.Sleep(1000);
@@ -1354,7 +1354,7 @@ namespace CONTROLADOR
 				//Se der o erro 2 ou interromper o ensaio, mostra msg de erro
 				if (aguarda == 2)
 				{
-					s = "\t\t" + msgsErro[resultado.resultadoLC.vAlim];
+					s = "\t\t" + msgsErro[pai.comunicacao.codErroRecebido];
 					textoSaida.BeginInvoke(escrevedelegado, s, Color.Black);
 					return false;
 				}

@@ -16,7 +16,7 @@ namespace CONTROLADOR
         /// </summary>
         public void ajustaLayout(Byte testador)
         {
-            if (testador == Testador.T51 || testador == Testador.T116)
+            if (testador == Testador.HG371 || testador == Testador.HG371TF371)
                 labelTitulo.Text = "Continuidade de aterramento";
         }
 
@@ -36,7 +36,7 @@ namespace CONTROLADOR
         /// </summary>
         public void atualiza(Resultado resultado, int indexMedida)
         {
-            if (resultado.testador == Testador.T105)
+            if (resultado.testador == Testador.LGI2000)
                 labelCorrente.BeginInvoke(new MethodInvoker(delegate { labelCorrente.Text = resultado.resultadoGB.medidas[indexMedida].i.ToString() + " mA"; }));
             else
                 labelCorrente.BeginInvoke(new MethodInvoker(delegate { labelCorrente.Text = resultado.resultadoGB.medidas[indexMedida].i.ToString("N1") + " A"; }));
@@ -66,7 +66,7 @@ namespace CONTROLADOR
                 labelStatus.BeginInvoke(new MethodInvoker(delegate { labelStatus.Text = "REPROVADO"; }));
             }
 
-            if (resultado.testador == Testador.T105)
+            if (resultado.testador == Testador.LGI2000)
                 labelCorrente.BeginInvoke(new MethodInvoker(delegate { labelCorrente.Text = resultado.resultadoGB.medidas[indexMedida].i.ToString() + " mA"; }));
             else
                 labelCorrente.BeginInvoke(new MethodInvoker(delegate { labelCorrente.Text = resultado.resultadoGB.medidas[indexMedida].i.ToString("N1") + " A"; }));

@@ -58,6 +58,8 @@ namespace CONTROLADOR
                 tableLayoutPanel5.Controls.Remove(labelPAP);
                 tableLayoutPanel5.Controls.Remove(labelPAT);
 
+                tableLayoutPanel4.SetColumnSpan(labelV, 1);
+                tableLayoutPanel5.SetColumnSpan(labelPAP, 1);
                 // The order and cells here repeat the Designer placement.
                 tableLayoutPanel4.Controls.Add(labelFP, 2, 0);
                 tableLayoutPanel4.Controls.Add(labelI, 1, 0);

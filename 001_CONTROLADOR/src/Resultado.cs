@@ -160,14 +160,12 @@ namespace CONTROLADOR
 
    dia = buffer[b++]; // B
    mes = buffer[b++]; // C
-   ano = buffer[b++]; // D
+   ano = buffer[b++] + 2000; // D
    hora = buffer[b++]; // E
    minuto = buffer[b++]; // F
    segundo = buffer[b++]; // 10
 
-   // DateTime throws on a zero year, month or day, so zeros from an unwritten record are raised to
-   // 1. In this layout the year byte is used as stored, with no 2000 offset, so 24 gives year 24.
-   if (ano == 0) ano = 1;
+   // DateTime throws on a zero month or day, so zeros from an unwritten record are raised to 1.
    if (mes == 0) mes = 1;
    if (dia == 0) dia = 1;
    data = new DateTime(ano, mes, dia, hora, minuto, segundo);
@@ -540,9 +538,11 @@ namespace CONTROLADOR
     if (i < resultadoLC.quantMedidas)
     {
      // One byte carries both verdicts. The low nibble is the CA result and the high nibble is the
-     // CC result, so 0x21 gives CA 1 and CC 2.
+     // CC result, so 0x21 gives CA 1 and CC 2. As in a run, the overall verdict takes the CC code
+     // when CC failed, else the CA code.
      resultadoLC.medidas[i].resultadoCA = (byte)(x & 0x0f);
      resultadoLC.medidas[i].resultadoCC = (byte)(x >> 4);
+     resultadoLC.medidas[i].resultado = (x >> 4) != 0 ? (x >> 4) : (x & 0x0f);
     }
    }
 

@@ -84,10 +84,10 @@ namespace CONTROLADOR
 
         private void iniciaGFX()
         {
-            fontTitulo = new XFont("Times New Roman", 20, XFontStyle.Bold);
-            fontTexto = new XFont("Times New Roman", 12, XFontStyle.Regular);
-            fontTextoBold = new XFont("Times New Roman", 12, XFontStyle.Bold);
-            fontInstrucao = new XFont("Times New Roman", 10, XFontStyle.Regular);
+            fontTitulo = new XFont("Times New Roman", 20, XFontStyleEx.Bold);
+            fontTexto = new XFont("Times New Roman", 12, XFontStyleEx.Regular);
+            fontTextoBold = new XFont("Times New Roman", 12, XFontStyleEx.Bold);
+            fontInstrucao = new XFont("Times New Roman", 10, XFontStyleEx.Regular);
             penBarra = new XPen(XColors.Black, 2);
             penTabela = new XPen(XColors.Black, 1);
             penCabecalhoRalnolor = new XPen(XColors.LightGray, 1);
@@ -1093,7 +1093,8 @@ namespace CONTROLADOR
                 // TF never reserves a line for an observation because the functional test draws
                 // none.
                 alturaMedidaPrincipal = 1;
-                if (mostraConfig) alturaMedidaPrincipal = alturaMedidaPrincipal + 2;
+                // Config takes the label plus one line for testador 105, plus two for the others.
+                if (mostraConfig) alturaMedidaPrincipal = alturaMedidaPrincipal + (resultado.testador == 105 ? 2 : 3);
                 if (mostraInstru)
                 {
                     if (gfx.MeasureString(ensaio.configTF.medidas[i].instrucao, fontInstrucao).Width <= 341) alturaMedidaPrincipal = alturaMedidaPrincipal + 2;
@@ -1112,8 +1113,8 @@ namespace CONTROLADOR
                 gfx.DrawString(ordem.ToString(), fontTexto, XBrushes.Black, new XRect(50, offset, 50, lineHeight * alturaMedidaPrincipal), XStringFormats.Center);
                 ordem++;
 
-                // TF codes are not in order: 3 and 4 are current, 1 and 2 voltage, and 5 and 6
-                // power. A code outside 0 to 6 leaves the verdict cell empty.
+                // TF codes are not in order: 3 and 4 are current, 1 and 2 voltage, 5 and 6 power,
+                // 7 and 8 apparent power, 9 and 10 active power, 11 and 12 power factor.
                 if (resultado.resultadoTF.medidas[i].resultado == 0) gfx.DrawString("Aprovado", fontTexto, XBrushes.Black, new XRect(445, offset, 100, lineHeight * alturaMedidaPrincipal), XStringFormats.Center);
                 else if (resultado.resultadoTF.medidas[i].resultado == 3) gfx.DrawString("Reprovado-IMAX", fontTexto, XBrushes.Black, new XRect(445, offset, 100, lineHeight * alturaMedidaPrincipal), XStringFormats.Center);
                 else if (resultado.resultadoTF.medidas[i].resultado == 4) gfx.DrawString("Reprovado-IMIN", fontTexto, XBrushes.Black, new XRect(445, offset, 100, lineHeight * alturaMedidaPrincipal), XStringFormats.Center);
@@ -1121,6 +1122,12 @@ namespace CONTROLADOR
                 else if (resultado.resultadoTF.medidas[i].resultado == 2) gfx.DrawString("Reprovado-VMIN", fontTexto, XBrushes.Black, new XRect(445, offset, 100, lineHeight * alturaMedidaPrincipal), XStringFormats.Center);
                 else if (resultado.resultadoTF.medidas[i].resultado == 5) gfx.DrawString("Reprovado-PMAX", fontTexto, XBrushes.Black, new XRect(445, offset, 100, lineHeight * alturaMedidaPrincipal), XStringFormats.Center);
                 else if (resultado.resultadoTF.medidas[i].resultado == 6) gfx.DrawString("Reprovado-PMIN", fontTexto, XBrushes.Black, new XRect(445, offset, 100, lineHeight * alturaMedidaPrincipal), XStringFormats.Center);
+                else if (resultado.resultadoTF.medidas[i].resultado == 7) gfx.DrawString("Reprovado-VAMAX", fontTexto, XBrushes.Black, new XRect(445, offset, 100, lineHeight * alturaMedidaPrincipal), XStringFormats.Center);
+                else if (resultado.resultadoTF.medidas[i].resultado == 8) gfx.DrawString("Reprovado-VAMIN", fontTexto, XBrushes.Black, new XRect(445, offset, 100, lineHeight * alturaMedidaPrincipal), XStringFormats.Center);
+                else if (resultado.resultadoTF.medidas[i].resultado == 9) gfx.DrawString("Reprovado-WMAX", fontTexto, XBrushes.Black, new XRect(445, offset, 100, lineHeight * alturaMedidaPrincipal), XStringFormats.Center);
+                else if (resultado.resultadoTF.medidas[i].resultado == 10) gfx.DrawString("Reprovado-WMIN", fontTexto, XBrushes.Black, new XRect(445, offset, 100, lineHeight * alturaMedidaPrincipal), XStringFormats.Center);
+                else if (resultado.resultadoTF.medidas[i].resultado == 11) gfx.DrawString("Reprovado-FPMAX", fontTexto, XBrushes.Black, new XRect(445, offset, 100, lineHeight * alturaMedidaPrincipal), XStringFormats.Center);
+                else if (resultado.resultadoTF.medidas[i].resultado == 12) gfx.DrawString("Reprovado-FPMIN", fontTexto, XBrushes.Black, new XRect(445, offset, 100, lineHeight * alturaMedidaPrincipal), XStringFormats.Center);
 
                 if (mostraConfig)
                 {
@@ -1145,14 +1152,12 @@ namespace CONTROLADOR
                     }
                     else
                     {
-                        gfx.DrawString("Configurações:", fontTextoBold, XBrushes.Black, new XRect(104, offset, 495, lineHeight), XStringFormats.TopLeft);
-                        offset += lineHeight;
                         gfx.DrawString("Tensão: " + ensaio.configTF.medidas[i].v_min + "V a " + ensaio.configTF.medidas[i].v_max + "V" +
                                         "  Corrente: " + ensaio.configTF.medidas[i].i_min + "A a " + ensaio.configTF.medidas[i].i_max + "A" +
                                         "  FP: " + ensaio.configTF.medidas[i].fp_min + "  a " + ensaio.configTF.medidas[i].fp_max,
                                             fontTexto, XBrushes.Black, new XRect(104, offset, 495, lineHeight), XStringFormats.TopLeft);
                         offset += lineHeight;
-                        gfx.DrawString("Pot. ativa: " + ensaio.configTF.medidas[i].pap_min + "W a " + ensaio.configTF.medidas[i].pap_max + "W" +
+                        gfx.DrawString("Pot. ativa: " + ensaio.configTF.medidas[i].pat_min + "W a " + ensaio.configTF.medidas[i].pat_max + "W" +
                                         "  Pot. aparente: " + ensaio.configTF.medidas[i].pap_min + "VA a " + ensaio.configTF.medidas[i].pap_max + "VA",
                                             fontTexto, XBrushes.Black, new XRect(104, offset, 495, lineHeight), XStringFormats.TopLeft);
                         offset += lineHeight;

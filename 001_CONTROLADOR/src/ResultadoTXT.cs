@@ -25,6 +25,7 @@ namespace CONTROLADOR
         private String diretorioResultados;
         private Boolean tipoNome;
         private Boolean dataHoraNome;
+        protected String extensao = "txt";
         private ILogger log;
 
         /// <summary>
@@ -62,7 +63,7 @@ namespace CONTROLADOR
         /// The screen path posts through BeginInvoke, so the call never blocks and may run off the
         /// UI thread. Lines reach the box in the order they were posted.
         /// </summary>
-        void novaLinha(String linha)
+        protected virtual void novaLinha(String linha)
         {
             if (gravaArquivo)
             {
@@ -87,7 +88,7 @@ namespace CONTROLADOR
             if (arquivoUnico)
             {
                 if (string.IsNullOrEmpty(nomeArquivoUnico))
-                    path = "resultados/resultados.txt";
+                    path = "resultados/resultados." + extensao;
                 else
                     path = nomeArquivoUnico;
 
@@ -135,10 +136,10 @@ namespace CONTROLADOR
 
                 // Never overwrites: if "x.txt" exists, it tries "x(2).txt", "x(3).txt" and so on
                 // until a free name is found.
-                path = diretorioResultadosAtivo + ".txt";
+                path = diretorioResultadosAtivo + "." + extensao;
                 int f = 2;
                 while (File.Exists(path))
-                    path = diretorioResultadosAtivo + "(" + f++ + ").txt";
+                    path = diretorioResultadosAtivo + "(" + f++ + ")." + extensao;
 
                 fm = FileMode.Create;
             }
@@ -158,7 +159,7 @@ namespace CONTROLADOR
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Os resultados não puderam ser gravados no arquivo TXT: " + path, "Erro de gravação", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Os resultados não puderam ser gravados no arquivo " + extensao.ToUpper() + ": " + path, "Erro de gravação", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 log.Error("Erro na gravação do arquivo: " + path);
                 log.Debug(ex, "Exceção");
                 return null;
@@ -325,7 +326,7 @@ namespace CONTROLADOR
             {
                 // On T105, the ground-bond current is in milliamps. Other models report it in
                 // amps.
-                if (pai.testadorModelo == Testador.T105)
+                if (pai.testadorModelo == Testador.LGI2000)
                     linhaTexto = "  Medida" + numeroMedida.ToString() + ": " + resultado.resultadoGB.medidas[i].i.ToString() + "mA ";
                 else
                     linhaTexto = "  Medida" + numeroMedida.ToString() + ": " + resultado.resultadoGB.medidas[i].i.ToString() + "A ";
@@ -356,7 +357,7 @@ namespace CONTROLADOR
             {
                 linhaTexto = "  Medida" + numeroMedida.ToString() + ": " + Utils.RIR2string(resultado.resultadoIR.medidas[i].r) + " ";
 
-                if (pai.testadorModelo != Testador.T105)
+                if (pai.testadorModelo != Testador.LGI2000)
                     linhaTexto = linhaTexto + resultado.resultadoIR.medidas[i].v.ToString() + "V ";
 
                 if (resultado.resultadoIR.medidas[i].resultado == 0)
@@ -376,7 +377,7 @@ namespace CONTROLADOR
             if (resultado.resultadoLC.quantMedidas > 0)
                 novaLinha("Ensaio de corrente de fuga");
 
-            if (resultado.testador != Testador.T105)
+            if (resultado.testador != Testador.LGI2000)
             {
                 string linhaAlim = "Alimentação: ";
 
@@ -398,7 +399,7 @@ namespace CONTROLADOR
             {
                 // T105 records one leakage value per measurement. Other models record AC and DC
                 // values, printed as two lines that share one measurement number.
-                if (resultado.testador == Testador.T105)
+                if (resultado.testador == Testador.LGI2000)
                 {
                     linhaTexto = "  Medida" + numeroMedida.ToString() + ": ";
                     // Leakage above 5000 uA is shown as "SUP".
@@ -466,7 +467,7 @@ namespace CONTROLADOR
             {
                 linhaTexto = "  Medida" + numeroMedida.ToString() + ": ";
 
-                if (resultado.testador == Testador.T105)
+                if (resultado.testador == Testador.LGI2000)
                 {
                     linhaTexto = linhaTexto + resultado.resultadoTF.medidas[i].v.ToString("F1") + "V ";
                     // On T105, i_p holds current when formaControle is 1 and power in VA

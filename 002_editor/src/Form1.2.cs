@@ -8,50 +8,6 @@ namespace editor
 {
     public partial class Form1 : Form
     {
-        private System.Windows.Forms.CheckBox checkBoxPDFImprime;
-        private System.Windows.Forms.CheckBox checkBoxPDFMostraInstru;
-        private System.Windows.Forms.CheckBox checkBoxMostraConfig;
-        private System.Windows.Forms.RadioButton radioButtonCSVUnico;
-        private System.Windows.Forms.RadioButton radioButtonCSV;
-        public System.Windows.Forms.TextBox textArquivoResultados;
-        private System.Windows.Forms.RadioButton radioButtonPDF;
-        private System.Windows.Forms.RadioButton radioButtonTXTUnico;
-        public System.Windows.Forms.TextBox textDiretorioResultados;
-        private System.Windows.Forms.RadioButton radioButtonTXT;
-        public System.Windows.Forms.ComboBox comboBoxOrdem3;
-        public System.Windows.Forms.ComboBox comboBoxOrdem2;
-        public System.Windows.Forms.ComboBox comboBoxOrdem1;
-        private System.Windows.Forms.CheckBox checkBoxAbrirIDAuto;
-        private System.Windows.Forms.CheckBox checkBoxRefazerReprovadas;
-        public System.Windows.Forms.RadioButton radioButtonRedeCAD;
-        public System.Windows.Forms.RadioButton radioButtonRedeCND;
-        public System.Windows.Forms.RadioButton radioButtonRedeEIP;
-        private System.Windows.Forms.TextBox textBoxReferencia;
-        public System.Windows.Forms.RadioButton radioButtonClasseProtBat;
-        public System.Windows.Forms.RadioButton radioButtonClasseProtII;
-        public System.Windows.Forms.RadioButton radioButtonClasseProtI;
-        public System.Windows.Forms.RadioButton radioButtonPACF;
-        public System.Windows.Forms.RadioButton radioButtonPABF;
-        public System.Windows.Forms.RadioButton radioButtonPAB;
-        private System.Windows.Forms.TextBox textBoxTipo;
-        private System.Windows.Forms.RadioButton radioButtonTestadorHG371TF371;
-        private System.Windows.Forms.RadioButton radioButtonTestadorHG371;
-        private System.Windows.Forms.RadioButton radioButtonTestadorLCT7300;
-        private System.Windows.Forms.RadioButton radioButtonTestadorGBT7200;
-        private System.Windows.Forms.RadioButton radioButtonTestadorHP7100;
-        private System.Windows.Forms.RadioButton radioButtonTestadorHGI7000;
-        private System.Windows.Forms.RadioButton radioButtonExcel;
-        public System.Windows.Forms.TextBox textBoxModeloExcel;
-        private System.Windows.Forms.CheckBox checkBoxExcelConvertePDF;
-        private System.Windows.Forms.CheckBox checkBoxExcelAbre;
-        private System.Windows.Forms.CheckBox checkBoxPDFResponsavel;
-        private System.Windows.Forms.ComboBox comboBoxExcelImprimir;
-        private System.Windows.Forms.CheckBox checkBoxModuloIR;
-        private System.Windows.Forms.CheckBox checkBoxDataHoraNome;
-        private System.Windows.Forms.CheckBox checkBoxTipoNome;
-
-        public Ensaio ensaio;
-        private string nomeArquivoSalvo;
 
         //
         // Arquivo XML

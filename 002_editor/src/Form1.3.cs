@@ -389,8 +389,8 @@ namespace editor {
                 ensaio.configLGI2000IR.medidas[(int) num].tempo =
                     Convert.ToInt16(doc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/tempo")[i].InnerText);
                 ensaio.configLGI2000IR.medidas[(int) num].r_max =
-                    Convert.ToInt32(doc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/r_max")[i].InnerText);
-                ensaio.configLGI2000IR.medidas[(int) num].r_min = Convert.ToInt32(
+                    Convert.ToUInt32(doc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/r_max")[i].InnerText);
+                ensaio.configLGI2000IR.medidas[(int) num].r_min = Convert.ToUInt32(
                     doc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/r_min")[i].InnerText);
             }
         }
@@ -516,6 +516,9 @@ namespace editor {
             // ordem is not 0.
             ensaio.configLGI2000TF.formaControle =
                 Convert.ToInt16(doc.SelectNodes("/configEnsaio/ensaioTF/formaControle")[0].InnerText);
+            // The radios show the mode read; their handler resets only the entries cleared below.
+            if (ensaio.configLGI2000TF.formaControle == FormaControle.Corrente) radioButtonTFCorrente.Checked = true;
+            else radioButtonTFPotencia.Checked = true;
 
             ensaio.configLGI2000TF.medidas.Clear();
             for (var i = 0; i < nMedidas; ++i) ensaio.configLGI2000TF.medidas.Add(new ConfigMedidaTF());

@@ -210,6 +210,16 @@ namespace editor
                 textArquivoResultados.Text = dialog.FileName;
             }
         }
+        private void buttonModeloExcel_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "Modelos do Excel|*.xlsx";
+            dialog.Title = "Selecione o modelo";
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                textBoxModeloExcel.Text = dialog.FileName;
+            }
+        }
         private void radioButtons_CheckedChanged(object sender, EventArgs e)
         {
             // The four per-format options write into a directory. Otherwise one results file is
@@ -409,14 +419,14 @@ namespace editor
             {
                 dataGridTF.Columns[8].HeaderText = "Corrente máxima (A)";
                 dataGridTF.Columns[7].HeaderText = "Corrente mínima (A)";
-                dataGridTF.Columns[3].HeaderText = "Limite corrente (A)";
+                dataGridTF.Columns[4].HeaderText = "Limite corrente (A)";
 
             }
             else
             {
                 dataGridTF.Columns[8].HeaderText = "Potência máxima (VA)";
                 dataGridTF.Columns[7].HeaderText = "Potência mínima (VA)";
-                dataGridTF.Columns[3].HeaderText = "Limite potência (VA)";
+                dataGridTF.Columns[4].HeaderText = "Limite potência (VA)";
             }
             foreach (ConfigMedidaTF md in ensaio.configLGI2000TF.medidas)
             {

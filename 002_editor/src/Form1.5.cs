@@ -291,6 +291,45 @@ namespace editor
 					atualizaDataGridHGI7000HP();
 				}
 		}
+		// HGI7000 - IR - Nova
+		void buttonNovaMedidaHGI7000IR_Click(object sender, EventArgs e)
+		{
+			FormMedidaHGI7000IR form = new FormMedidaHGI7000IR(this, 0, true);
+			form.ShowDialog();
+		}
+		// HGI7000 - IR - Acima
+		void buttonAcimaHGI7000IR_Click(object sender, EventArgs e)
+		{
+			if (dataGridHGI7000IR.SelectedCells.Count > 0)
+				if (dataGridHGI7000IR.SelectedCells[0].RowIndex > 0)
+				{
+					ConfigMedidaHGI7000IR temp = ensaio.configHGI7000IR.medidas[dataGridHGI7000IR.SelectedCells[0].RowIndex];
+					ensaio.configHGI7000IR.medidas[dataGridHGI7000IR.SelectedCells[0].RowIndex] = ensaio.configHGI7000IR.medidas[dataGridHGI7000IR.SelectedCells[0].RowIndex - 1];
+					ensaio.configHGI7000IR.medidas[dataGridHGI7000IR.SelectedCells[0].RowIndex - 1] = temp;
+
+					atualizaDataGridHGI7000IR();
+				}
+		}
+		// HGI7000 - IR - Abaixo
+		void buttonAbaixoHGI7000IR_Click(object sender, EventArgs e)
+		{
+			if (dataGridHGI7000IR.SelectedCells.Count > 0)
+				if (dataGridHGI7000IR.SelectedCells[0].RowIndex < dataGridHGI7000IR.Rows.Count - 1)
+				{
+					ConfigMedidaHGI7000IR temp = ensaio.configHGI7000IR.medidas[dataGridHGI7000IR.SelectedCells[0].RowIndex];
+					ensaio.configHGI7000IR.medidas[dataGridHGI7000IR.SelectedCells[0].RowIndex] = ensaio.configHGI7000IR.medidas[dataGridHGI7000IR.SelectedCells[0].RowIndex + 1];
+					ensaio.configHGI7000IR.medidas[dataGridHGI7000IR.SelectedCells[0].RowIndex + 1] = temp;
+
+					atualizaDataGridHGI7000IR();
+				}
+		}
+		// HGI7000 - IR - Edição
+		void dataGridHGI7000IR_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+		{
+			if (e.RowIndex < 0) return;
+			FormMedidaHGI7000IR form = new FormMedidaHGI7000IR(this, e.RowIndex, false);
+			form.ShowDialog();
+		}
 		// TF - Potência/Corrente
 		void radioButtonTFPotencia_Corrente_CheckedChanged(object sender, EventArgs e)
 		{

@@ -51,13 +51,18 @@ namespace editor
             radioButtonFNGab.Checked = medida.tipo == 0;
             radioButtonFNPA.Checked = medida.tipo == 1;
             radioButtonPAFGab.Checked = medida.tipo == 2;
-            // NumericUpDown.Value throws ArgumentOutOfRangeException outside 1..1000, so a stored
-            // tempo outside the designer range makes the dialog fail to open.
-            numericUpDownTempo.Value = (decimal)medida.tempo;
-            // Rmax is bounded 1001..100000001; the top value, one above Rmin's maximum, is the
-            // position that shows the "Não há" overlay.
-            numericUpDownRmax.Value = (decimal)medida.r_max;
-            numericUpDownRmin.Value = (decimal)medida.r_min;
+            // A new ConfigMedidaIR holds zeros, below these ranges, so a new step keeps the
+            // designer's values.
+            if (!nova)
+            {
+                // NumericUpDown.Value throws ArgumentOutOfRangeException outside 1..1000, so a stored
+                // tempo outside the designer range makes the dialog fail to open.
+                numericUpDownTempo.Value = (decimal)medida.tempo;
+                // Rmax is bounded 1001..100000001; the top value, one above Rmin's maximum, is the
+                // position that shows the "Não há" overlay.
+                numericUpDownRmax.Value = (decimal)medida.r_max;
+                numericUpDownRmin.Value = (decimal)medida.r_min;
+            }
 
             medida.preencheControles(controlInstrucaoImagemObs1, checkBoxInicioAuto);
 
@@ -95,8 +100,8 @@ namespace editor
 
             // The controls have no decimal places, so these int casts keep the whole value.
             medida.tempo = (int)numericUpDownTempo.Value;
-            medida.r_max = (int)numericUpDownRmax.Value;
-            medida.r_min = (int)numericUpDownRmin.Value;
+            medida.r_max = (uint)numericUpDownRmax.Value;
+            medida.r_min = (uint)numericUpDownRmin.Value;
 
             medida.extraiControles(controlInstrucaoImagemObs1, checkBoxInicioAuto);
 
@@ -402,14 +407,19 @@ namespace editor
             radioButtonAlternativo.Checked = medida.metodo == 1;
             radioButtonEquipamento.Checked = medida.local == 0;
             radioButtonParteAplicada.Checked = medida.local == 1;
-            // Tempo1 and Tempo2 keep the default maximum of 100, and Tempo2 has minimum 2; a
-            // stored value outside these ranges throws here.
-            numericUpDownTempo1.Value = (decimal)medida.tempo1;
-            numericUpDownTempo2.Value = (decimal)medida.tempo2;
-            // Imax is limited to 10..5000 and Imin to 0..4999, so Imin can still be set above
-            // Imax; nothing here checks their order.
-            numericUpDownImax.Value = (decimal)medida.i_max;
-            numericUpDownImin.Value = (decimal)medida.i_min;
+            // A new ConfigMedidaLC holds zeros, below these ranges, so a new step keeps the
+            // designer's values.
+            if (!nova)
+            {
+                // Tempo1 and Tempo2 keep the default maximum of 100, and Tempo2 has minimum 2; a
+                // stored value outside these ranges throws here.
+                numericUpDownTempo1.Value = (decimal)medida.tempo1;
+                numericUpDownTempo2.Value = (decimal)medida.tempo2;
+                // Imax is limited to 10..5000 and Imin to 0..4999, so Imin can still be set above
+                // Imax; nothing here checks their order.
+                numericUpDownImax.Value = (decimal)medida.i_max;
+                numericUpDownImin.Value = (decimal)medida.i_min;
+            }
                       
             medida.preencheControles(controlInstrucaoImagemObs1, checkBoxInicioAuto);
 
