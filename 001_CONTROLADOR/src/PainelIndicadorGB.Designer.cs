@@ -77,7 +77,7 @@ namespace CONTROLADOR
             this.labelResistencia.BackColor = System.Drawing.Color.White;
             this.labelResistencia.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.labelResistencia.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelResistencia.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.labelResistencia.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelResistencia.Location = new System.Drawing.Point(52, 79);
             this.labelResistencia.Name = "labelResistencia";
             this.labelResistencia.Size = new System.Drawing.Size(111, 30);
@@ -91,7 +91,7 @@ namespace CONTROLADOR
             this.labelCorrente.BackColor = System.Drawing.Color.White;
             this.labelCorrente.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.labelCorrente.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelCorrente.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.labelCorrente.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelCorrente.Location = new System.Drawing.Point(52, 45);
             this.labelCorrente.Name = "labelCorrente";
             this.labelCorrente.Size = new System.Drawing.Size(112, 30);

@@ -100,7 +100,7 @@ namespace CONTROLADOR
             this.labelPAT.BackColor = System.Drawing.Color.White;
             this.labelPAT.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.labelPAT.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelPAT.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.labelPAT.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelPAT.Location = new System.Drawing.Point(108, 4);
             this.labelPAT.Name = "labelPAT";
             this.labelPAT.Size = new System.Drawing.Size(99, 20);
@@ -114,7 +114,7 @@ namespace CONTROLADOR
             this.labelPAP.BackColor = System.Drawing.Color.White;
             this.labelPAP.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.labelPAP.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelPAP.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.labelPAP.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelPAP.Location = new System.Drawing.Point(3, 4);
             this.labelPAP.Name = "labelPAP";
             this.labelPAP.Size = new System.Drawing.Size(99, 20);
@@ -172,7 +172,7 @@ namespace CONTROLADOR
             this.labelFP.BackColor = System.Drawing.Color.White;
             this.labelFP.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.labelFP.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelFP.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.labelFP.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelFP.Location = new System.Drawing.Point(145, 3);
             this.labelFP.Name = "labelFP";
             this.labelFP.Size = new System.Drawing.Size(62, 20);
@@ -186,7 +186,7 @@ namespace CONTROLADOR
             this.labelI.BackColor = System.Drawing.Color.White;
             this.labelI.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.labelI.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelI.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.labelI.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelI.Location = new System.Drawing.Point(66, 3);
             this.labelI.Name = "labelI";
             this.labelI.Size = new System.Drawing.Size(73, 20);
@@ -200,7 +200,7 @@ namespace CONTROLADOR
             this.labelV.BackColor = System.Drawing.Color.White;
             this.labelV.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.labelV.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-            this.labelV.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.labelV.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelV.Location = new System.Drawing.Point(3, 3);
             this.labelV.Name = "labelV";
             this.labelV.Size = new System.Drawing.Size(57, 20);
