@@ -88,6 +88,7 @@ namespace Testes
 				Assert.Contains("L-77", relatorio);
 				Assert.Equal("#CONTROLADOR FINAL APROVADO", Suporte.NaInterface(form, () => Clipboard.GetText()));
 				Assert.Empty(Directory.GetFiles("resultados/parciais"));
+				Assert.Equal(new[] { "ID-" + letra, "Operador" }, File.ReadAllLines("rsc/id"));
 			}
 			finally { Suporte.Fecha(form); }
 		}

@@ -9,9 +9,17 @@ namespace CONTROLADOR
 {
 	public partial class Form1
 	{
-		//Última identificação e operador, para DadosDigitados.carregaUltimaID
+		//Última identificação e operador (rsc/id), para DadosDigitados.carregaUltimaID
 		public string ultimaID = "";
 		public string ultimoOperador = "";
+
+		private void carregaUltimaID()
+		{
+			if (!File.Exists("rsc/id")) return;
+			string[] linhas = File.ReadAllLines("rsc/id");
+			if (linhas.Length > 0) ultimaID = linhas[0];
+			if (linhas.Length > 1) ultimoOperador = linhas[1];
+		}
 
 		///<summary>Inicia um ensaio; antes oferece retomar um ensaio interrompido (.parcial) e pede os dados digitados</summary>
 		private void btnInicia_Click(object sender, EventArgs e)
@@ -84,6 +92,8 @@ namespace CONTROLADOR
 		{
 			ultimaID = id;
 			ultimoOperador = operador;
+			try { File.WriteAllLines("rsc/id", new string[] { id, operador }); }
+			catch (Exception) { }
 		}
 	}
 }

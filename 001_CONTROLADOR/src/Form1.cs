@@ -63,6 +63,7 @@ namespace CONTROLADOR
 
 			config.Carregar();
 			Validacao.carrega();
+			carregaUltimaID();
 
 			listaEnsaios();
 		}
