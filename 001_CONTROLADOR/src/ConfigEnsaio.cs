@@ -63,7 +63,6 @@ namespace CONTROLADOR
 			e.configLC.medidas = new ConfigMedidaLC[0];
 			e.configIR.medidas = new ConfigMedidaIR[0];
 			e.configTF.medidas = new ConfigMedidaTF[0];
-			bool hgi = (e.testador == Testador.HGI7000 || e.testador == Testador.HP7100 || e.testador == Testador.GBT7200 || e.testador == Testador.LCT7300);
 			bool hg371 = (e.testador == Testador.HG371 || e.testador == Testador.HG371TF371);
 
 			if (e.testador == Testador.HGI7000 || e.testador == Testador.HP7100 || hg371)
@@ -127,7 +126,7 @@ namespace CONTROLADOR
 				string no = "/configEnsaio/ensaioLC/medidaLC";
 				e.configLC.num_medidas = carregaBloco(doc, "/configEnsaio/ensaioLC", ref e.ordemLC);
 				e.configLC.medidas = new ConfigMedidaLC[e.configLC.num_medidas];
-				if (hgi && e.ordemLC != 0)
+				if (e.testador != Testador.LGI2000 && e.ordemLC != 0)
 				{
 					e.configLC.valimMax = (int)Utils.XMLextraiDouble(doc, "/configEnsaio/ensaioLC/alimMax", 0, 0);
 					e.configLC.valimMin = (int)Utils.XMLextraiDouble(doc, "/configEnsaio/ensaioLC/alimMin", 0, 0);

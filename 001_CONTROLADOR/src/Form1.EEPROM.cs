@@ -47,7 +47,7 @@ namespace CONTROLADOR
 		private string leResultadoEEPROM(int pos)
 		{
 			// 59 bytes por parte; 60 no LGI2000 com firmware 3 ou anterior
-			int tamanhoParte = (testadorModelo == 'i' && testadorFirmware <= 3) ? 60 : 59;
+			int tamanhoParte = (testadorModelo == Testador.LGI2000 && testadorFirmware <= 3) ? 60 : 59;
 			int partes = (tamanhoResultadoEEPROM() + tamanhoParte - 1) / tamanhoParte;
 			byte[] buffer = new byte[partes * tamanhoParte];
 			for (int parte = 0; parte < partes; parte++)

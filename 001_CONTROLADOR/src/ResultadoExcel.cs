@@ -37,42 +37,12 @@ namespace CONTROLADOR
         public string gravaResultado()
         {
             string modelo = ensaio.gravacaoResultados.modeloExcel;
-            string diretorioResultadosAtivo;
 
             if (string.IsNullOrWhiteSpace(modelo))
                 modelo = "rsc/modelo.xlsx";
 
-            if (string.IsNullOrEmpty(ensaio.gravacaoResultados.diretorioResultados))
-            {
-                diretorioResultadosAtivo = Path.GetDirectoryName(Application.ExecutablePath) + "\\" + "resultados";
-
-                if (!Directory.Exists(diretorioResultadosAtivo))
-                    diretorioResultadosAtivo = Path.GetDirectoryName(Application.ExecutablePath);
-            }
-            else
-            {
-                diretorioResultadosAtivo = ensaio.gravacaoResultados.diretorioResultados;
-            }
-
-            diretorioResultadosAtivo = diretorioResultadosAtivo + "\\";
-
-            if (string.IsNullOrEmpty(resultado.id))
-                diretorioResultadosAtivo += resultado.data.ToString("dd-MM-yyyy-HH-mm-ss");
-            else
-            {
-                if (ensaio.gravacaoResultados.tipoNome)
-                    diretorioResultadosAtivo += resultado.tipoEquipamento + "_";
-
-                diretorioResultadosAtivo += resultado.id;
-
-                if (ensaio.gravacaoResultados.dataHoraNome)
-                    diretorioResultadosAtivo += "_" + resultado.data.ToString("dd-MM-yyyy-HH-mm-ss");
-            }
-
-            string path = diretorioResultadosAtivo + ".xlsx";
-            int f = 2;
-            while (File.Exists(path))
-                path = diretorioResultadosAtivo + "(" + f++ + ").xlsx";
+            GravacaoResultados g = ensaio.gravacaoResultados;
+            string path = ResultadoTXT.novoArquivo(ResultadoTXT.pastaResultados(g.diretorioResultados), g.tipoNome, g.dataHoraNome, resultado, "xlsx");
 
             try
             {

@@ -76,6 +76,54 @@ namespace CONTROLADOR
         }
 
         /// <summary>
+        /// Folder of the per-report files: diretorioResultados, or else the "resultados" folder
+        /// next to the executable. That subfolder is used only if it already exists; it is never
+        /// created here.
+        /// </summary>
+        public static string pastaResultados(string diretorioResultados)
+        {
+            if (!string.IsNullOrEmpty(diretorioResultados)) return diretorioResultados;
+
+            string diretorioResultadosAtivo = Path.GetDirectoryName(Application.ExecutablePath) + "\\" + "resultados";
+
+            if (!Directory.Exists(diretorioResultadosAtivo))
+                diretorioResultadosAtivo = Path.GetDirectoryName(Application.ExecutablePath);
+            return diretorioResultadosAtivo;
+        }
+
+        /// <summary>
+        /// A new file in the folder, named from the result.
+        /// </summary>
+        public static string novoArquivo(string diretorioResultadosAtivo, Boolean tipoNome, Boolean dataHoraNome, Resultado resultado, string extensao)
+        {
+            diretorioResultadosAtivo = diretorioResultadosAtivo + "\\";
+
+            // With no equipment id, the name is just the timestamp, for example
+            // "25-03-2024-14-05-09". With an id and both options on, it becomes
+            // "tipo_id_25-03-2024-14-05-09".
+            if (string.IsNullOrEmpty(resultado.id))
+                diretorioResultadosAtivo += resultado.data.ToString("dd-MM-yyyy-HH-mm-ss");
+            else
+            {
+                if (tipoNome)
+                    diretorioResultadosAtivo += resultado.tipoEquipamento + "_";
+                    
+                diretorioResultadosAtivo += resultado.id;
+                    
+                if (dataHoraNome)
+                    diretorioResultadosAtivo += "_" + resultado.data.ToString("dd-MM-yyyy-HH-mm-ss");
+            }
+
+            // Never overwrites: if "x.txt" exists, it tries "x(2).txt", "x(3).txt" and so on
+            // until a free name is found.
+            string path = diretorioResultadosAtivo + "." + extensao;
+            int f = 2;
+            while (File.Exists(path))
+                path = diretorioResultadosAtivo + "(" + f++ + ")." + extensao;
+            return path;
+        }
+
+        /// <summary>
         /// Returns the path written, or null after showing an error box and logging. With
         /// arquivoUnico set, reports are appended to one shared file whose default is relative to
         /// the working directory. Otherwise each report gets a new file.
@@ -96,50 +144,13 @@ namespace CONTROLADOR
             }
             else
             {
-                string diretorioResultadosAtivo;
-
-                if (string.IsNullOrEmpty(diretorioResultados))
-                {
-                    // The "resultados" subfolder is used only if it already exists; it is never
-                    // created here.
-                    diretorioResultadosAtivo = Path.GetDirectoryName(Application.ExecutablePath) + "\\" + "resultados";
-
-                    if (!Directory.Exists(diretorioResultadosAtivo))
-                        diretorioResultadosAtivo = Path.GetDirectoryName(Application.ExecutablePath);
-                }
-                else
-                {
-                    diretorioResultadosAtivo = diretorioResultados;
-                }
+                string diretorioResultadosAtivo = pastaResultados(diretorioResultados);
                 // A non-writable folder only warns. The write is still attempted, and its failure
                 // is reported again by the catch below.
                 if (!Utils.IsDirectoryWritable(diretorioResultadosAtivo))
                     MessageBox.Show("Não é possível escrever no diretório selecionado. Isso pode ser causado pela ausência de permissão de escrita do Windows para o usuário atual nesse diretório, ou pelo bloqueio de um antivírus.", "Erro de gravação", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                diretorioResultadosAtivo = diretorioResultadosAtivo + "\\";
-
-                // With no equipment id, the name is just the timestamp, for example
-                // "25-03-2024-14-05-09". With an id and both options on, it becomes
-                // "tipo_id_25-03-2024-14-05-09".
-                if (string.IsNullOrEmpty(resultado.id))
-                    diretorioResultadosAtivo += resultado.data.ToString("dd-MM-yyyy-HH-mm-ss");
-                else
-                {
-                    if (tipoNome)
-                        diretorioResultadosAtivo += resultado.tipoEquipamento + "_";
-                    
-                    diretorioResultadosAtivo += resultado.id;
-                    
-                    if (dataHoraNome)
-                        diretorioResultadosAtivo += "_" + resultado.data.ToString("dd-MM-yyyy-HH-mm-ss");
-                }
-
-                // Never overwrites: if "x.txt" exists, it tries "x(2).txt", "x(3).txt" and so on
-                // until a free name is found.
-                path = diretorioResultadosAtivo + "." + extensao;
-                int f = 2;
-                while (File.Exists(path))
-                    path = diretorioResultadosAtivo + "(" + f++ + ")." + extensao;
+                path = novoArquivo(diretorioResultadosAtivo, tipoNome, dataHoraNome, resultado, extensao);
 
                 fm = FileMode.Create;
             }
