@@ -13,8 +13,6 @@ namespace Testes
 	{
 		const BindingFlags Membros = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-		static T Campo<T>(object o, string nome) => (T)o.GetType().GetField(nome, Membros).GetValue(o);
-
 		// Raises the event a user's click raises, through the designer's wiring; a dialog opened by it
 		// runs in the form's own thread.
 		static void Clica(Control c) =>
@@ -25,13 +23,8 @@ namespace Testes
 
 		static Form EsperaAberto(Func<Form, bool> qual)
 		{
-			Form achado = null;
-			Assert.True(Suporte.Espera(() =>
-			{
-				try { achado = Application.OpenForms.Cast<Form>().FirstOrDefault(x => qual(x) && x.Visible); }
-				catch (InvalidOperationException) { }
-				return achado != null;
-			}), "janela não abriu");
+			Form achado = Suporte.EsperaAberto(qual);
+			Assert.True(achado != null, "janela não abriu");
 			return achado;
 		}
 
@@ -55,12 +48,6 @@ namespace Testes
 			return abre.Result;
 		}
 
-		static void FechaEditor(Form1 f)
-		{
-			Suporte.NaInterface(f, () => f.controlModificado = false);
-			Suporte.Fecha(f);
-		}
-
 		[Theory]
 		[InlineData("buttonNovaMedidaGB", "dataGridGB", "FormMedidaLGI2000GB", "numericUpDownTempo", 2)]
 		[InlineData("buttonNovaMedidaLC", "dataGridLC", "FormMedidaLGI2000LC", "numericUpDownTempo1", 4)]
@@ -78,19 +65,19 @@ namespace Testes
 			Form1 f = AbreEditor();
 			try
 			{
-				DataGridView grade = Campo<DataGridView>(f, nomeGrade);
+				DataGridView grade = Suporte.Campo<DataGridView>(f, nomeGrade);
 				Func<int, object> celula = c => Suporte.NaInterface(f, () => grade.Rows[0].Cells[c < 0 ? grade.ColumnCount - 1 : c].Value);
 
 				// Nova medida: OK adds the row with the values typed in the dialog.
-				Clica(Campo<Button>(f, botaoNova));
+				Clica(Suporte.Campo<Button>(f, botaoNova));
 				Form d = EsperaDialogo(dialogo);
 				Suporte.NaInterface(d, () =>
 				{
-					Assert.False(Campo<Button>(d, "buttonEliminar").Visible);
-					Campo<NumericUpDown>(d, campo).Value = 7;
-					Campo<ControlInstrucaoImagemObs>(d, "controlInstrucaoImagemObs1").textBoxInstrucao.Text = "Ligar o cabo";
+					Assert.False(Suporte.Campo<Button>(d, "buttonEliminar").Visible);
+					Suporte.Campo<NumericUpDown>(d, campo).Value = 7;
+					Suporte.Campo<ControlInstrucaoImagemObs>(d, "controlInstrucaoImagemObs1").textBoxInstrucao.Text = "Ligar o cabo";
 				});
-				Clica(Campo<Button>(d, "buttonOK"));
+				Clica(Suporte.Campo<Button>(d, "buttonOK"));
 				EsperaFechado(d);
 				Assert.Equal(1, Suporte.NaInterface(f, () => grade.Rows.Count));
 				Assert.Equal(7m, Convert.ToDecimal(celula(coluna)));
@@ -103,11 +90,11 @@ namespace Testes
 				d = EsperaDialogo(dialogo);
 				Suporte.NaInterface(d, () =>
 				{
-					Assert.Equal(7m, Campo<NumericUpDown>(d, campo).Value);
-					Assert.Equal("Ligar o cabo", Campo<ControlInstrucaoImagemObs>(d, "controlInstrucaoImagemObs1").textBoxInstrucao.Text);
-					Campo<NumericUpDown>(d, campo).Value = 9;
+					Assert.Equal(7m, Suporte.Campo<NumericUpDown>(d, campo).Value);
+					Assert.Equal("Ligar o cabo", Suporte.Campo<ControlInstrucaoImagemObs>(d, "controlInstrucaoImagemObs1").textBoxInstrucao.Text);
+					Suporte.Campo<NumericUpDown>(d, campo).Value = 9;
 				});
-				Clica(Campo<Button>(d, "buttonOK"));
+				Clica(Suporte.Campo<Button>(d, "buttonOK"));
 				EsperaFechado(d);
 				Assert.Equal(1, Suporte.NaInterface(f, () => grade.Rows.Count));
 				Assert.Equal(9m, Convert.ToDecimal(celula(coluna)));
@@ -117,12 +104,12 @@ namespace Testes
 				Suporte.NaInterface(f, () => f.controlModificado = false);
 				ClicaDuplo(grade, 0);
 				d = EsperaDialogo(dialogo);
-				Clica(Campo<Button>(d, "buttonEliminar"));
+				Clica(Suporte.Campo<Button>(d, "buttonEliminar"));
 				EsperaFechado(d);
 				Assert.Equal(0, Suporte.NaInterface(f, () => grade.Rows.Count));
 				Assert.True(f.controlModificado);
 			}
-			finally { FechaEditor(f); }
+			finally { EditorTestes.FechaEditor(f); }
 		}
 
 		[Fact]
@@ -131,33 +118,33 @@ namespace Testes
 			Form1 f = AbreEditor();
 			try
 			{
-				Suporte.NaInterface(f, () => Campo<RadioButton>(f, "radioButtonTFCorrente").Checked = true);
-				Clica(Campo<Button>(f, "buttonNovaMedidaTF"));
+				Suporte.NaInterface(f, () => Suporte.Campo<RadioButton>(f, "radioButtonTFCorrente").Checked = true);
+				Clica(Suporte.Campo<Button>(f, "buttonNovaMedidaTF"));
 				Form d = EsperaDialogo("FormMedidaLGI2000TF");
 				Suporte.NaInterface(d, () =>
 				{
-					Campo<NumericUpDown>(d, "numericUpDownMin").Value = 2;
-					Campo<NumericUpDown>(d, "numericUpDownMax").Value = 7;
+					Suporte.Campo<NumericUpDown>(d, "numericUpDownMin").Value = 2;
+					Suporte.Campo<NumericUpDown>(d, "numericUpDownMax").Value = 7;
 				});
-				Clica(Campo<Button>(d, "buttonOK"));
+				Clica(Suporte.Campo<Button>(d, "buttonOK"));
 				EsperaFechado(d);
 				var m = f.ensaio.configLGI2000TF.medidas.Single();
 				Assert.Equal(new[] { 2.0, 7.0 }, new[] { m.i_min, m.i_max });
 				Assert.Equal(new[] { 0, 0 }, new[] { m.p_min, m.p_max });
 				Assert.Equal(7m, Convert.ToDecimal(Suporte.NaInterface(f, () => f.dataGridTF.Rows[0].Cells[8].Value)));
 			}
-			finally { FechaEditor(f); }
+			finally { EditorTestes.FechaEditor(f); }
 		}
 
 		// Opens the assistant of the chosen tester, lets `prepara` set it up, presses OK and answers
 		// "Configuração gerada.".
 		static void RodaAssistente(Form1 f, string testador, string assistente, Action<Form> prepara = null)
 		{
-			Suporte.NaInterface(f, () => Campo<RadioButton>(f, testador).Checked = true);
-			Clica(Campo<Button>(f, "buttonAssistente"));
+			Suporte.NaInterface(f, () => Suporte.Campo<RadioButton>(f, testador).Checked = true);
+			Clica(Suporte.Campo<Button>(f, "buttonAssistente"));
 			Form a = EsperaDialogo(assistente);
 			if (prepara != null) Suporte.NaInterface(a, () => prepara(a));
-			Clica(Campo<Button>(a, "buttonOK"));
+			Clica(Suporte.Campo<Button>(a, "buttonOK"));
 			Form msg = EsperaAberto(x => x.GetType().Name.Contains("MessageBox"));
 			Suporte.NaInterface(msg, () => msg.Close());
 			EsperaFechado(a);
@@ -183,13 +170,13 @@ namespace Testes
 
 				// Class II: no ground test, the run starts with insulation; the lists are replaced, not
 				// appended to, and dropping GB from the run asks nothing.
-				RodaAssistente(f, "radioButtonTestadorLGI2000", "FormLGI2000Assistente", a => Campo<RadioButton>(a, "radioButtonClasseII").Checked = true);
+				RodaAssistente(f, "radioButtonTestadorLGI2000", "FormLGI2000Assistente", a => Suporte.Campo<RadioButton>(a, "radioButtonClasseII").Checked = true);
 				Assert.Equal(new[] { 0, 2, 2, 1 }, new[] { e.configLGI2000GB.medidas.Count, e.configLGI2000IR.medidas.Count, e.configLGI2000LC.medidas.Count, e.configLGI2000TF.medidas.Count });
 				Assert.Equal(new[] { 0, 2, 1, 3 }, Ordem(f));
 				Assert.Equal(7000u, e.configLGI2000IR.medidas[0].r_min);
 				Assert.Equal(100, e.configLGI2000LC.medidas[0].i_max);
 			}
-			finally { FechaEditor(f); }
+			finally { EditorTestes.FechaEditor(f); }
 		}
 
 		[Fact]
@@ -203,9 +190,9 @@ namespace Testes
 				Assert.Equal(new[] { 3, 1, 16 }, new[] { e.configHGI7000HP.medidas.Count, e.configHGI7000GB.medidas.Count, e.configHGI7000LC.medidas.Count });
 				// GB, then LC, then HP.
 				Assert.Equal(new[] { 3, 1, 2 }, Ordem(f).Take(3));
-				Assert.Equal(16, Suporte.NaInterface(f, () => Campo<DataGridView>(f, "dataGridHGI7000LC").Rows.Count));
+				Assert.Equal(16, Suporte.NaInterface(f, () => Suporte.Campo<DataGridView>(f, "dataGridHGI7000LC").Rows.Count));
 			}
-			finally { FechaEditor(f); }
+			finally { EditorTestes.FechaEditor(f); }
 		}
 
 		[Fact]
@@ -220,7 +207,7 @@ namespace Testes
 				Assert.Equal(new[] { 2, 1 }, Ordem(f).Take(2));
 				Assert.Equal(1, Suporte.NaInterface(f, () => f.dataGridHG371GB.Rows.Count));
 			}
-			finally { FechaEditor(f); }
+			finally { EditorTestes.FechaEditor(f); }
 		}
 	}
 }

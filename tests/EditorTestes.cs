@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -21,10 +20,6 @@ namespace Testes
 	// temporary folder: that is the command-line load.
 	public class EditorTestes
 	{
-		const BindingFlags Membros = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-		static T Campo<T>(object o, string nome) => (T)o.GetType().GetField(nome, Membros).GetValue(o);
-
 		// <a>1</a><b>2</b> from "a=1 b=2"
 		static string E(string campos) =>
 			string.Concat(campos.Split(' ').Select(c => c.Split('=')).Select(c => $"<{c[0]}>{c[1]}</{c[0]}>"));
@@ -90,7 +85,7 @@ namespace Testes
 			return Suporte.AbreFormulario(() => new Form1());
 		}
 
-		static void FechaEditor(Form1 f)
+		internal static void FechaEditor(Form1 f)
 		{
 			Suporte.NaInterface(f, () => f.controlModificado = false);
 			Suporte.Fecha(f);
@@ -104,17 +99,7 @@ namespace Testes
 			finally { FechaEditor(f); }
 		}
 
-		static Form EsperaCaixa(string titulo)
-		{
-			Form caixa = null;
-			Suporte.Espera(() =>
-			{
-				try { caixa = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == titulo && x.Visible); }
-				catch (InvalidOperationException) { }
-				return caixa != null;
-			});
-			return caixa;
-		}
+		static Form EsperaCaixa(string titulo) => Suporte.EsperaAberto(x => x.Text == titulo);
 
 		// Answers a message box with `resposta`, as its button would.
 		static Task Responde(string titulo, DialogResult resposta) => Task.Run(() =>
@@ -123,7 +108,7 @@ namespace Testes
 			Suporte.NaInterface(caixa, () => caixa.DialogResult = resposta);
 		});
 
-		static IList Medidas(Form1 f, string lista) => Campo<IList>(typeof(Ensaio).GetField(lista).GetValue(f.ensaio), "medidas");
+		static IList Medidas(Form1 f, string lista) => Suporte.Campo<IList>(typeof(Ensaio).GetField(lista).GetValue(f.ensaio), "medidas");
 
 		[Theory]
 		[InlineData(104)]
@@ -139,7 +124,7 @@ namespace Testes
 			{
 				Assert.Equal("Editor - " + Argumento, f.Text);
 				File.Delete(Argumento);
-				Campo<ToolStripMenuItem>(f, "salvarToolStripMenuItem").PerformClick();
+				Suporte.Campo<ToolStripMenuItem>(f, "salvarToolStripMenuItem").PerformClick();
 			});
 			Assert.Equal(Folhas(XDocument.Parse(Sequencia(testador))), Folhas(XDocument.Load(Argumento)));
 			Assert.Equal(Argumento, File.ReadAllText("rsc/tmp").Trim());
@@ -167,10 +152,10 @@ namespace Testes
 		{
 			NoEditor(Sequencia(testador), f =>
 			{
-				DataGridView g = Campo<DataGridView>(f, grade);
-				Campo<TabControl>(f, "tabControl1").SelectedTab = (TabPage)g.Parent;
+				DataGridView g = Suporte.Campo<DataGridView>(f, grade);
+				Suporte.Campo<TabControl>(f, "tabControl1").SelectedTab = (TabPage)g.Parent;
 				Func<string> ordem = () => string.Join(",", Medidas(f, lista).Cast<ConfigMedida>().Select(m => m.instrucao));
-				Action<int, string> move = (linha, botao) => { g.CurrentCell = g.Rows[linha].Cells[0]; Campo<Button>(f, botao).PerformClick(); };
+				Action<int, string> move = (linha, botao) => { g.CurrentCell = g.Rows[linha].Cells[0]; Suporte.Campo<Button>(f, botao).PerformClick(); };
 				Assert.Equal(2, g.Rows.Count);
 				move(1, acima);
 				Assert.Equal("i1,i0", ordem());
@@ -202,10 +187,10 @@ namespace Testes
 			NoEditor(Sequencia(105), f =>
 			{
 				var tf = f.ensaio.configLGI2000TF;
-				Assert.True(Campo<RadioButton>(f, "radioButtonTFCorrente").Checked);
+				Assert.True(Suporte.Campo<RadioButton>(f, "radioButtonTFCorrente").Checked);
 				Assert.Equal("Limite corrente (A)", f.dataGridTF.Columns[4].HeaderText);
 				Assert.Equal(10.0, f.dataGridTF.Rows[0].Cells[8].Value);
-				Campo<RadioButton>(f, "radioButtonTFPotencia").Checked = true;
+				Suporte.Campo<RadioButton>(f, "radioButtonTFPotencia").Checked = true;
 				Assert.Equal(FormaControle.Potencia, tf.formaControle);
 				Assert.Equal("Limite potência (VA)", f.dataGridTF.Columns[4].HeaderText);
 				Assert.Equal("Potência máxima (VA)", f.dataGridTF.Columns[8].HeaderText);
@@ -219,15 +204,15 @@ namespace Testes
 		{
 			NoEditor(Sequencia(104), f =>
 			{
-				Func<string, bool> ativo = nome => Campo<Control>(f, nome).Enabled;
-				Assert.True(Campo<CheckBox>(f, "checkBoxPDFImprime").Checked);
-				Campo<RadioButton>(f, "radioButtonExcel").Checked = true;
+				Func<string, bool> ativo = nome => Suporte.Campo<Control>(f, nome).Enabled;
+				Assert.True(Suporte.Campo<CheckBox>(f, "checkBoxPDFImprime").Checked);
+				Suporte.Campo<RadioButton>(f, "radioButtonExcel").Checked = true;
 				Assert.True(ativo("buttonModeloExcel") && ativo("comboBoxExcelImprimir") && ativo("textDiretorioResultados"));
-				Assert.False(ativo("checkBoxPDFImprime") || Campo<CheckBox>(f, "checkBoxPDFImprime").Checked);
-				Campo<RadioButton>(f, "radioButtonTXTUnico").Checked = true;
+				Assert.False(ativo("checkBoxPDFImprime") || Suporte.Campo<CheckBox>(f, "checkBoxPDFImprime").Checked);
+				Suporte.Campo<RadioButton>(f, "radioButtonTXTUnico").Checked = true;
 				Assert.True(ativo("textArquivoResultados") && ativo("btnProcurarArquivo"));
 				Assert.False(ativo("textDiretorioResultados") || ativo("buttonModeloExcel"));
-				Assert.Equal("Não imprime", Campo<ComboBox>(f, "comboBoxExcelImprimir").SelectedItem);
+				Assert.Equal("Não imprime", Suporte.Campo<ComboBox>(f, "comboBoxExcelImprimir").SelectedItem);
 			});
 		}
 
@@ -235,7 +220,7 @@ namespace Testes
 		public void SaidaComModificacaoPerguntaESalva()
 		{
 			Form1 f = AbreEditor(Sequencia(51));
-			Suporte.NaInterface(f, () => Campo<TextBox>(f, "textBoxTipo").Text = "novo");
+			Suporte.NaInterface(f, () => Suporte.Campo<TextBox>(f, "textBoxTipo").Text = "novo");
 			Task resposta = Responde("Salvar", DialogResult.Yes);
 			Suporte.Fecha(f);
 			resposta.Wait();
@@ -249,7 +234,7 @@ namespace Testes
 			Task resposta = Responde("Erro de leitura", DialogResult.OK);
 			NoEditor("isto não é um ensaio", f =>
 			{
-				Assert.False(Campo<ToolStripMenuItem>(f, "salvarToolStripMenuItem").Enabled);
+				Assert.False(Suporte.Campo<ToolStripMenuItem>(f, "salvarToolStripMenuItem").Enabled);
 				Assert.Equal("Editor", f.Text);
 			});
 			resposta.Wait();

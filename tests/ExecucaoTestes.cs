@@ -82,8 +82,7 @@ namespace Testes
 				Assert.Equal("1", Suporte.NaInterface(form, () => form.textBoxEnsaiosRealizados.Text));
 				Assert.Equal("1", Suporte.NaInterface(form, () => form.textBoxAprovados.Text));
 				string pdf = Directory.GetFiles("resultados", "ID-" + letra + "*.pdf").Single();
-				System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-				string relatorio = p.StandardOutput.ReadToEnd();
+				string relatorio = Suporte.TextoPDF(pdf);
 				Assert.Contains("ID-" + letra, relatorio);
 				Assert.Contains("L-77", relatorio);
 				Assert.Equal("#CONTROLADOR FINAL APROVADO", Suporte.NaInterface(form, () => Clipboard.GetText()));

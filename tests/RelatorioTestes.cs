@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -58,12 +57,7 @@ namespace Testes
 		{
 			arquivo = arquivo.Replace('\\', '/');
 			if (arquivo.EndsWith(".pdf"))
-			{
-				Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + arquivo + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-				string texto = p.StandardOutput.ReadToEnd();
-				p.WaitForExit();
-				return texto;
-			}
+				return Suporte.TextoPDF(arquivo);
 			if (arquivo.EndsWith(".xlsx"))
 				using (XLWorkbook pasta = new XLWorkbook(arquivo))
 					return string.Join("\n", pasta.Worksheet(1).RowsUsed().Select(r => ";" + string.Join(";", r.Cells(1, 7).Select(c => c.GetString())) + ";"));

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -84,16 +86,30 @@ namespace Testes
 			if (threads.TryGetValue(f, out Thread t)) { t.Join(20000); threads.Remove(f); }
 		}
 
-		public static T EsperaFormulario<T>(int ms = 20000) where T : Form
+		// Uma janela aberta e visível que satisfaz `qual`, esperando até ms; null se nenhuma.
+		public static Form EsperaAberto(Func<Form, bool> qual, int ms = 20000)
 		{
-			T achado = null;
+			Form achado = null;
 			Espera(() =>
 			{
-				try { achado = Application.OpenForms.OfType<T>().FirstOrDefault(); }
+				try { achado = Application.OpenForms.Cast<Form>().FirstOrDefault(x => qual(x) && x.Visible); }
 				catch (InvalidOperationException) { }
 				return achado != null;
 			}, ms);
 			return achado;
+		}
+
+		// Campo (também privado) de um objeto, por nome.
+		public static T Campo<T>(object o, string nome) =>
+			(T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
+
+		// Texto de um PDF, pelo pdftotext.
+		public static string TextoPDF(string arquivo)
+		{
+			Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + arquivo + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+			string texto = p.StandardOutput.ReadToEnd();
+			p.WaitForExit();
+			return texto;
 		}
 	}
 }
