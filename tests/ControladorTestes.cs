@@ -113,12 +113,15 @@ namespace Testes
 				ConfigMedidaTF tf = e.configTF.medidas[0];
 				Assert.Equal("0 250 10 5 200 240 0 2 50 200 40 150 0 1", $"{tf.tomada} {tf.limite_v} {tf.limite_pi} {tf.tempo} {tf.v_min} {tf.v_max} {tf.i_min} {tf.i_max} {tf.pap_min} {tf.pap_max} {tf.pat_min} {tf.pat_max} {tf.fp_min} {tf.fp_max}");
 
+				string TituloGB() => Suporte.NaInterface(f, () => f.painelIndicadorGB.Controls.Find("labelTitulo", true)[0].Text);
 				Escolhe(f, "exemplo_HG371.ens");
+				Assert.Equal("Continuidade de aterramento", TituloGB());
 				Assert.Equal(new byte[] { 51, 2, 1, 0, 0, 0 }, new[] { f.ensaio.testador, f.ensaio.ordemHP, f.ensaio.ordemGB, f.ensaio.ordemLC, f.ensaio.ordemIR, f.ensaio.ordemTF });
 				Assert.Equal(2, f.ensaio.configGB.num_medidas);
 
 				Escolhe(f, "exemplo_LGI2000.ens");
 				e = f.ensaio;
+				Assert.Equal("Resistência de aterramento", TituloGB());
 				Assert.Equal(new byte[] { 105, 0, 1, 2, 3, 4 }, new[] { e.testador, e.ordemHP, e.ordemGB, e.ordemLC, e.ordemIR, e.ordemTF });
 				Assert.Equal("BF I EIP", $"{e.equipSobTestePA} {e.equipSobTesteClasseProt} {e.equipSobTesteRede}");
 				gb = e.configGB.medidas[0];

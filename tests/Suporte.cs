@@ -32,7 +32,8 @@ namespace Testes
 				}
 			}
 			Directory.CreateDirectory(Path.Combine(pasta, "rsc"));
-			Directory.CreateDirectory(Path.Combine(pasta, "resultados"));
+			// resultados/ só se o programa a traz (vazia), como num checkout novo
+			if (Directory.Exists(Path.Combine(raiz, programa, "resultados"))) Directory.CreateDirectory(Path.Combine(pasta, "resultados"));
 			Directory.SetCurrentDirectory(pasta);
 			return pasta;
 		}

@@ -18,6 +18,8 @@ namespace CONTROLADOR
         {
             if (testador == Testador.HG371 || testador == Testador.HG371TF371)
                 labelTitulo.Text = "Continuidade de aterramento";
+            else
+                labelTitulo.Text = "Resistência de aterramento";
         }
 
         /// <summary>

@@ -99,7 +99,7 @@ namespace CONTROLADOR
             this.labelPAT.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.labelPAT.BackColor = System.Drawing.Color.White;
             this.labelPAT.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.labelPAT.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelPAT.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.labelPAT.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelPAT.Location = new System.Drawing.Point(108, 4);
             this.labelPAT.Name = "labelPAT";
@@ -113,7 +113,7 @@ namespace CONTROLADOR
             this.labelPAP.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.labelPAP.BackColor = System.Drawing.Color.White;
             this.labelPAP.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.labelPAP.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelPAP.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.labelPAP.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelPAP.Location = new System.Drawing.Point(3, 4);
             this.labelPAP.Name = "labelPAP";
