@@ -204,6 +204,7 @@ namespace Testes
 				Assert.Contains("Resultado final: REPROVADO", txt);
 				Assert.True(Suporte.Espera(() => Suporte.NaInterface(f, () => f.richTextBoxResultados.Text).Contains("Medida4: 354 uA CA REPROVADO acima IMAX")));
 
+				Assert.True(Directory.Exists("resultados"), "resultados/ vem com o projeto");
 				Assert.Equal("resultados/resultados.txt", EscolheResultado(f, 0, () => f.radioButtonEEPROMTXTUnico.Checked = true));
 				EscolheResultado(f, 1, () => { });
 				string unico = File.ReadAllText("resultados/resultados.txt");
@@ -241,7 +242,7 @@ namespace Testes
 				Assert.Equal(data, r.data.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
 				if (letra == "h") Assert.Equal(1, r.resultadoLC.medidas[0].resultado);
 
-				string txt = Path.GetFullPath("resultados/memoria.txt");
+				string txt = Path.GetFullPath("memoria.txt");
 				Assert.Equal(txt, new ResultadoTXT(f, r).gravaResultadoTXT(true, txt));
 				Assert.Contains(leitura, File.ReadAllText(txt));
 				Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(LeEApaga(new ResultadoPDF(f, r).gravaResultadoPDF()), 0, 4));
