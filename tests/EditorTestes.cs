@@ -199,6 +199,19 @@ namespace Testes
 			});
 		}
 
+		// Loading a file whose applied part is 0 selects that option, whatever the file before chose.
+		[Fact]
+		public void ParteAplicadaZeroSelecionadaAoCarregar()
+		{
+			NoEditor(Sequencia(105), f =>
+			{
+				Assert.True(f.radioButtonPABF.Checked);
+				File.WriteAllText("zero.ens", Sequencia(105).Replace("<tipoPA>BF</tipoPA>", "<tipoPA>0</tipoPA>"));
+				typeof(Form1).GetMethod("carregarArquivoXML", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { "zero.ens" });
+				Assert.True(f.radioButtonPA0.Checked);
+			});
+		}
+
 		[Fact]
 		public void OpcoesDeResultadoSeguemOFormatoEscolhido()
 		{

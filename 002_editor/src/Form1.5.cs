@@ -364,17 +364,17 @@ namespace editor
 			if (radioButtonTestadorLGI2000.Checked == true)
 			{
 				// ShowDialog blocks until the wizard closes. The wizard receives this form.
-				FormLGI2000Assistente frm = new FormLGI2000Assistente(this);
+				using FormLGI2000Assistente frm = new FormLGI2000Assistente(this);
 				frm.ShowDialog();
 			}
 			else if (radioButtonTestadorHGI7000.Checked == true)
 			{
-				FormHGI7000Assistente frm = new FormHGI7000Assistente(this);
+				using FormHGI7000Assistente frm = new FormHGI7000Assistente(this);
 				frm.ShowDialog();
 			}
 			else
 			{
-				FormHG371Assistente frm = new FormHG371Assistente(this);
+				using FormHG371Assistente frm = new FormHG371Assistente(this);
 				frm.ShowDialog();		
 			}
 		}

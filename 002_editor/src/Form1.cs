@@ -350,6 +350,7 @@ namespace editor
                     if (tipoPA == "B") { radioButtonPAB.Checked = true; }
                     if (tipoPA == "BF") { radioButtonPABF.Checked = true; }
                     if (tipoPA == "CF") { radioButtonPACF.Checked = true; }
+                    if (tipoPA == "0") { radioButtonPA0.Checked = true; }
                     tipoPA = config.SelectNodes("/configEnsaio/geral/ClasseProt")[0].InnerText;
                     if (tipoPA == "I") { radioButtonClasseProtI.Checked = true; }
                     if (tipoPA == "II") { radioButtonClasseProtII.Checked = true; }

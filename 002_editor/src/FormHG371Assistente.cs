@@ -236,6 +236,13 @@ namespace editor
             this.label4.Text = "Quantidade de partes distintas não aterradas do gabinete:";
             this.numericUpDownQuantGabNaoAterrado.Enabled = false;
             this.numericUpDownQuantGabNaoAterrado.Location = new Point(305, 16);
+            this.numericUpDownQuantGabNaoAterrado.Minimum = new Decimal(new int[4]
+            {
+        1,
+        0,
+        0,
+        0
+            });
             this.numericUpDownQuantGabNaoAterrado.Name = "numericUpDownQuantGabNaoAterrado";
             this.numericUpDownQuantGabNaoAterrado.Size = new Size(50, 20);
             this.numericUpDownQuantGabNaoAterrado.TabIndex = 2;

@@ -31,7 +31,7 @@ namespace editor
                     // Two-second connection timeout limits how long an unreachable server blocks
                     // the caller before the warning appears.
                     string conexao = "Data Source=" + servidor + ";Initial Catalog=" + bd + ";Integrated Security=sspi;Connection Timeout=2";
-                    SqlConnection conn = new SqlConnection(conexao);
+                    using SqlConnection conn = new SqlConnection(conexao);
                     conn.Open();
 
                     string comandoSQL = "INSERT INTO Validacao (datahora, usuario, tipo, obs) "
