@@ -8,6 +8,8 @@
 //   TESTADOR_FIRMWARE  versão do firmware em dígitos (padrão 120 = "1.20"). Família HGI7000: acima de 116 os
 //                      resultados guardados têm 472 bytes, senão 468. LGI2000 com 3 ou menos manda partes de 60.
 //   TESTADOR_AUSENTE   qualquer valor não vazio: nenhum dispositivo (dispositivoConectado fica false).
+//   TESTADOR_RECUSA    código de erro (0 a 9): os comandos de configuração são respondidos 'e' com esse código.
+//   TESTADOR_ERRO      código de erro (0 a 9): cada medida termina com 'e' e esse código em vez da leitura final.
 // Número de série: 1234.
 //
 // Respostas: 'v' modelo, versão e série; 'j' quantidade e 'p' partes (59 bytes em [5..63]; 60 em [4..63] no
@@ -42,6 +44,7 @@ namespace USB
         string firmware;
         int versao;
         bool ausente;
+        int recusa, erro;       // códigos de TESTADOR_RECUSA e TESTADOR_ERRO (-1: nenhum)
         const int numSerie = 1234;
         List<byte[]> memoria = new List<byte[]>();
         byte[] medida = null;   // configuração da medida em curso (null: nenhuma)
@@ -68,6 +71,8 @@ namespace USB
             firmware = firmware.PadLeft(3, '0');
             versao = int.Parse(firmware);
             ausente = !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("TESTADOR_AUSENTE"));
+            if (!int.TryParse(Environment.GetEnvironmentVariable("TESTADOR_RECUSA"), out recusa)) recusa = -1;
+            if (!int.TryParse(Environment.GetEnvironmentVariable("TESTADOR_ERRO"), out erro)) erro = -1;
 
             string leiaute;
             if (modelo == Testador.LGI2000) leiaute = "LGI2000";
@@ -181,6 +186,12 @@ namespace USB
                 case 'l':
                 case 'm':
                 case 't':
+                    if (recusa >= 0)
+                    {
+                        r[1] = (byte)'e';
+                        r[2] = (byte)recusa;
+                        break;
+                    }
                     medida = (byte[])pacote.Clone();
                     parciais = 0;
                     r[1] = (byte)'a';
@@ -195,8 +206,16 @@ namespace USB
                     }
                     else
                     {
-                        r[1] = (byte)'r';
-                        leitura(r, 4);
+                        if (erro >= 0)
+                        {
+                            r[1] = (byte)'e';
+                            r[2] = (byte)erro;
+                        }
+                        else
+                        {
+                            r[1] = (byte)'r';
+                            leitura(r, 4);
+                        }
                         medida = null;
                     }
                     break;

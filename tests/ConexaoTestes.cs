@@ -36,6 +36,30 @@ namespace Testes
 			finally { Suporte.Fecha(f); }
 		}
 
+		// A setting the tester answers with an error reply is refused; a poll with no data leaves the GB reading
+		// as it was.
+		[Fact]
+		public void ConfiguracaoRecusadaEConsultaSemDados()
+		{
+			Environment.SetEnvironmentVariable("TESTADOR_RECUSA", "6");
+			Form1 f = Abre(null);
+			try
+			{
+				Assert.True(Suporte.Espera(() => Suporte.NaInterface(f, () => f.btnInicia.Enabled)));
+				Assert.False(f.comunicacao.enviaMedidaHP(f.ensaio, 0));
+				Assert.Equal(6, f.comunicacao.codErroRecebido);
+				Resultado r = new Resultado(f, f.ensaio);
+				r.resultadoGB.medidas[0].i = 10;
+				Assert.Equal(1, f.comunicacao.solicitaRespostaGB(f.ensaio, r, 0, 1));
+				Assert.Equal(10, r.resultadoGB.medidas[0].i);
+			}
+			finally
+			{
+				Suporte.Fecha(f);
+				Environment.SetEnvironmentVariable("TESTADOR_RECUSA", null);
+			}
+		}
+
 		[Fact]
 		public void SemDispositivoStartFicaDesabilitado()
 		{

@@ -145,6 +145,29 @@ namespace Testes
 			finally { Suporte.Fecha(form); }
 		}
 
+		// Um erro do testador ao fim da leitura da alimentação mostra a mensagem do código recebido.
+		[Fact]
+		public void ErroNaLeituraDaAlimentacaoMostraACausa()
+		{
+			Environment.SetEnvironmentVariable("TESTADOR_ERRO", "5");
+			Form1 form = Abre("h", "exemplo_HGI7000.ens", d =>
+			{
+				d.SelectSingleNode("/configEnsaio/ensaioHP/ordem").InnerText = "0";
+				d.SelectSingleNode("/configEnsaio/ensaioGB/ordem").InnerText = "0";
+			});
+			try
+			{
+				string texto = Executa(form, f => Responde(f, null, "ID-E"));
+				Assert.Contains("Erro durante a medida - Alimentação fora do intervalo", texto);
+				Assert.DoesNotContain("Dentro do intervalo", texto);
+			}
+			finally
+			{
+				Suporte.Fecha(form);
+				Environment.SetEnvironmentVariable("TESTADOR_ERRO", null);
+			}
+		}
+
 		[Fact]
 		public void EnsaioInterrompidoERetomadoDoParcial()
 		{

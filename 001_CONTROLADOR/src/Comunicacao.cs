@@ -265,8 +265,8 @@ namespace CONTROLADOR
             }
 
 
-            // The result counts as accepted only when a reply with any known type comes back from
-            // the same tester model in byte 0.
+            // The setting counts as accepted only when a reply with any known type other than an
+            // error comes back from the same tester model in byte 0.
             return !(solicitaRespostaEquipamento(ensaio.testador,3)==0);
         }
 
@@ -471,15 +471,15 @@ namespace CONTROLADOR
         }
         
         /// <summary>
-        /// Returns 0 both on failure and when the reply comes from a different model byte than
-        /// expected.
+        /// Returns 0 on failure, on an error reply (its code kept in codErroRecebido) and when the
+        /// reply comes from a different model byte than expected.
         /// </summary>
         public int solicitaRespostaEquipamento(byte testador, int maxTentativas)
         {
             int resultado = solicitaRespostaEquipamento(maxTentativas);
             if (resultado != 0)
             {
-                if (pacoteRecebido[0] == testador) return resultado;
+                if (pacoteRecebido[0] == testador && resultado != 2) return resultado;
                 else return 0;
             }
             else
@@ -574,10 +574,8 @@ namespace CONTROLADOR
                 resultado.resultadoGB.medidas[resultadoIndex].i += (ushort)(pacoteRecebido[3] << 8);
                 resultado.resultadoGB.medidas[resultadoIndex].r = pacoteRecebido[4]; 
                 resultado.resultadoGB.medidas[resultadoIndex].r += (ushort)(pacoteRecebido[5] << 8);
+                if (ensaio.testador != (byte)'i') resultado.resultadoGB.medidas[resultadoIndex].i = resultado.resultadoGB.medidas[resultadoIndex].i / 10;
             }
-            // This division runs even when no data was received, so on a failed poll the previous
-            // i is divided by 10 again.
-            if (ensaio.testador != (byte)'i') resultado.resultadoGB.medidas[resultadoIndex].i = resultado.resultadoGB.medidas[resultadoIndex].i / 10;
             return retorno;
         }
 

@@ -190,13 +190,13 @@ namespace CONTROLADOR
 			try
 			{
 				//Dados Testador
-				mostrarRelatorio = Convert.ToBoolean(doc.SelectNodes("/Configs/dadosTestador/mostraRelatorio")[0].InnerText);
-				modelo = doc.SelectNodes("/Configs/dadosTestador/modelo")[0].InnerText;
-				numSerie = doc.SelectNodes("/Configs/dadosTestador/numSerie")[0].InnerText;
-				certCalibracao = doc.SelectNodes("/Configs/dadosTestador/certCalibracao")[0].InnerText;
-				dataCalibracao = doc.SelectNodes("/Configs/dadosTestador/dataCalibracao")[0].InnerText;
-				validadeCalibracao = doc.SelectNodes("/Configs/dadosTestador/validadeCalibracao")[0].InnerText;
-				orgaoCalibrador = doc.SelectNodes("/Configs/dadosTestador/orgaoCalibrador")[0].InnerText;
+				mostrarRelatorio = Utils.XMLextraiBool(doc, "/Configs/dadosTestador/mostraRelatorio", 0, false);
+				modelo = Utils.XMLextraiString(doc, "/Configs/dadosTestador/modelo", 0, "");
+				numSerie = Utils.XMLextraiString(doc, "/Configs/dadosTestador/numSerie", 0, "");
+				certCalibracao = Utils.XMLextraiString(doc, "/Configs/dadosTestador/certCalibracao", 0, "");
+				dataCalibracao = Utils.XMLextraiString(doc, "/Configs/dadosTestador/dataCalibracao", 0, "");
+				validadeCalibracao = Utils.XMLextraiString(doc, "/Configs/dadosTestador/validadeCalibracao", 0, "");
+				orgaoCalibrador = Utils.XMLextraiString(doc, "/Configs/dadosTestador/orgaoCalibrador", 0, "");
 			}
 			catch (Exception) { }
 		}

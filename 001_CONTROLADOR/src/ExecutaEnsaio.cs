@@ -693,7 +693,7 @@ namespace CONTROLADOR
 				{
 					MessageBox.Show("Houve um problema na comunicação com o equipamento.  Código: G03.");
 					log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: G03.");
-					s = "\t\tMedida interrompida. Código: G02.";
+					s = "\t\tMedida interrompida. Código: G03.";
 					textoSaida.BeginInvoke(escrevedelegado, s, Color.Black);
 					erroMedida = true;
 				}

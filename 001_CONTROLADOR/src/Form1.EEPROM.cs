@@ -10,7 +10,7 @@ namespace CONTROLADOR
 		private int tamanhoResultadoEEPROM()
 		{
 			if (testadorModelo == Testador.LGI2000) return 129;
-			if (testadorModelo == Testador.HG371 || testadorModelo == Testador.HG371TF371) return 104;
+			if (testadorModelo == Testador.HG371 || testadorModelo == Testador.HG371TF371) return 103;
 			if (testadorFirmware > 116) return 472;
 			return 468;
 		}

@@ -313,9 +313,7 @@ namespace CONTROLADOR
    charArr = new char[8];
    Array.Copy(buffer, b, charArr, 0, 8);
    referencia = new string(charArr); // 1A a 21
-   // The skip is one byte longer than the eight characters copied, so the offset lands on the HP
-   // block.
-   b = b + 9;
+   b = b + 8;
 
    // ----- HP ---------------------------
    b++; // 22;

@@ -171,7 +171,7 @@ namespace CONTROLADOR
 
                 if (System.IO.File.Exists("rsc/logo_220x100.png"))
                 {
-                    XImage logo2 = XImage.FromFile("rsc/logo_220x100.png");
+                    using XImage logo2 = XImage.FromFile("rsc/logo_220x100.png");
                     // Pixel size is converted to points at 72 per inch. Both dimensions use
                     // HorizontalResolution. Example: 220 px at 96 dpi gives 165 points.
                     double x = logo2.PixelWidth * 72 / logo2.HorizontalResolution;
@@ -960,10 +960,9 @@ namespace CONTROLADOR
             {
                 alturaMedidaPrincipal = 1;
                 if (mostraObs) if (!String.IsNullOrEmpty(ensaio.configLC.medidas[i].observacao)) alturaMedidaPrincipal++;
-                // LC reserves 4 config lines: the label plus up to three text lines for either
-                // tester branch. The optional three-phase switch line is not counted in this
-                // reservation.
-                if (mostraConfig) alturaMedidaPrincipal = alturaMedidaPrincipal + 4;
+                // LC reserves 4 config lines: the label plus three text lines for either tester
+                // branch, and one more for the three-phase switch line of the other testers.
+                if (mostraConfig) alturaMedidaPrincipal = alturaMedidaPrincipal + (ensaio.configLC.temModTrif && resultado.testador != 105 ? 5 : 4);
                 if (mostraInstru)
                 {
                     if (gfx.MeasureString(ensaio.configLC.medidas[i].instrucao, fontInstrucao).Width <= 341) alturaMedidaPrincipal = alturaMedidaPrincipal + 2;
@@ -1216,7 +1215,7 @@ namespace CONTROLADOR
 
             if (System.IO.File.Exists("rsc/logo_88x40.png"))
             {
-                XImage logo2 = XImage.FromFile("rsc/logo_88x40.png");
+                using XImage logo2 = XImage.FromFile("rsc/logo_88x40.png");
                 double x = logo2.PixelWidth * 72 / logo2.HorizontalResolution;
                 double y = logo2.PixelHeight * 72 / logo2.HorizontalResolution;
                 // The small logo is centred on x = 487 and on the middle of the 40-point info
@@ -1292,7 +1291,7 @@ namespace CONTROLADOR
             gfx.DrawString("fornecido pela Ralnolor Ind. e Com. de Equip. Eletrônicos LTDA.", fontTexto, XBrushes.LightGray, new XRect(50, 70, 495, 20), XStringFormats.Center);
             if (System.IO.File.Exists("rsc/lgetr"))
             {
-                XImage logoET = XImage.FromFile("rsc/lgetr");
+                using XImage logoET = XImage.FromFile("rsc/lgetr");
                 double x = logoET.PixelWidth * 72 / logoET.HorizontalResolution;
                 double y = logoET.PixelHeight * 72 / logoET.HorizontalResolution;
                 gfx.DrawImage(logoET, 475, 55, x, y);

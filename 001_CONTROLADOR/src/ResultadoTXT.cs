@@ -163,13 +163,14 @@ namespace CONTROLADOR
                 // instead of the file.
                 gravaArquivo = true;
                 gerarTXT();
-                // Close is skipped if gerarTXT throws, so the stream stays open until it is
-                // collected. This can lock the file.
                 sr.Close();
                 fs.Close();
             }
             catch (Exception ex)
             {
+                // A failure partway through still closes the file, so it is not left locked.
+                sr?.Close();
+                fs?.Close();
                 MessageBox.Show("Os resultados não puderam ser gravados no arquivo " + extensao.ToUpper() + ": " + path, "Erro de gravação", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 log.Error("Erro na gravação do arquivo: " + path);
                 log.Debug(ex, "Exceção");

@@ -37,9 +37,9 @@ namespace CONTROLADOR
                     // 2-second timeout keeps the interface from waiting long when the server is
                     // down.
                     string connectionString = "Data Source="+servidor+";Initial Catalog="+bd+ ";Integrated Security=sspi;"+"Connection Timeout=2";
-                    // The connection and reader are not disposed if an exception occurs after
-                    // Open, so the pooled connection stays open until it is collected.
-                    SqlConnection conn = new SqlConnection(connectionString);
+                    // The connection is disposed when the block ends, on success or failure, so it
+                    // goes back to the pool.
+                    using SqlConnection conn = new SqlConnection(connectionString);
                     conn.Open();
                     string queryx = "INSERT INTO Validacao (datahora, usuario, tipo, obs) VALUES (@datahora, @usuario, @tipo, @obs)";
                     SqlCommand sqlCommand = new SqlCommand(queryx, conn);
