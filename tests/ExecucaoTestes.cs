@@ -115,15 +115,18 @@ namespace Testes
 			finally { Suporte.Fecha(form); }
 		}
 
+		// HGI7000 só com corrente de fuga, que começa pela leitura da tensão de alimentação
+		static readonly Action<XmlDocument> SoCorrenteDeFuga = d =>
+		{
+			d.SelectSingleNode("/configEnsaio/ensaioHP/ordem").InnerText = "0";
+			d.SelectSingleNode("/configEnsaio/ensaioGB/ordem").InnerText = "0";
+		};
+
 		[Fact]
 		public void PararNaLeituraDaAlimentacaoInterrompeOEnsaio()
 		{
 			// HGI7000 só com corrente de fuga: PARAR durante a leitura da tensão de alimentação
-			Form1 form = Abre("h", "exemplo_HGI7000.ens", d =>
-			{
-				d.SelectSingleNode("/configEnsaio/ensaioHP/ordem").InnerText = "0";
-				d.SelectSingleNode("/configEnsaio/ensaioGB/ordem").InnerText = "0";
-			});
+			Form1 form = Abre("h", "exemplo_HGI7000.ens", SoCorrenteDeFuga);
 			try
 			{
 				bool parou = false;
@@ -150,11 +153,7 @@ namespace Testes
 		public void ErroNaLeituraDaAlimentacaoMostraACausa()
 		{
 			Environment.SetEnvironmentVariable("TESTADOR_ERRO", "5");
-			Form1 form = Abre("h", "exemplo_HGI7000.ens", d =>
-			{
-				d.SelectSingleNode("/configEnsaio/ensaioHP/ordem").InnerText = "0";
-				d.SelectSingleNode("/configEnsaio/ensaioGB/ordem").InnerText = "0";
-			});
+			Form1 form = Abre("h", "exemplo_HGI7000.ens", SoCorrenteDeFuga);
 			try
 			{
 				string texto = Executa(form, f => Responde(f, null, "ID-E"));
