@@ -11,7 +11,7 @@ namespace Testes
 	{
 		static Form1 Abre(string ausente)
 		{
-			Suporte.PastaTemporaria("001_CONTROLADOR");
+			Suporte.PastaTemporaria("CONTROLADOR");
 			Environment.SetEnvironmentVariable("TESTADOR_MODELO", "h");
 			Environment.SetEnvironmentVariable("TESTADOR_FIRMWARE", null);
 			Environment.SetEnvironmentVariable("TESTADOR_AUSENTE", ausente);

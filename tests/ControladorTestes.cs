@@ -7,15 +7,15 @@ using Xunit;
 
 namespace Testes
 {
-	// Início do controlador, carga dos arquivos de ensaio (issue 5) e leitura dos resultados guardados no testador
-	// (issue 9), pelo Form1 como o Program o cria e com o substituto do testador (stubs/USBLib.cs).
+	// Início do controlador, carga dos arquivos de ensaio e leitura dos resultados guardados no testador,
+	// pelo Form1 como o Program o cria e com o substituto do testador (stubs/USBLib.cs).
 	public class ControladorTestes
 	{
 		// Pasta temporária do controlador (com `config` em rsc/config, ou sem rsc/config se null) e o Form1 aberto
 		// com o testador `letra`.
 		static Form1 Abre(string config, string letra = "h", string firmware = null)
 		{
-			Suporte.PastaTemporaria("001_CONTROLADOR");
+			Suporte.PastaTemporaria("CONTROLADOR");
 			if (config == null) File.Delete("rsc/config");
 			else File.WriteAllText("rsc/config", config);
 			Program.Inicializa();

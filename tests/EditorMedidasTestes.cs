@@ -36,7 +36,7 @@ namespace Testes
 		// the message that it can't be read is answered while the editor opens.
 		static Form1 AbreEditor()
 		{
-			Suporte.PastaTemporaria("002_editor");
+			Suporte.PastaTemporaria("editor");
 			var abre = System.Threading.Tasks.Task.Run(() => Suporte.AbreFormulario(() => new Form1()));
 			while (!abre.Wait(100))
 			{

@@ -15,7 +15,7 @@ using ConfigMedida = Editor::CONTROLADOR.ConfigMedida;
 namespace Testes
 {
 	// Editor start, load, save, grids, run order, TF mode, result options and exit, through Form1 as Program
-	// creates it. Form1 opens the file named by the process's first argument (Form1.4.cs); under the xunit
+	// creates it. Form1 opens the file named by the process's first argument (Form1.Eventos.cs); under the xunit
 	// console that is the test assembly's name, so each test writes its sequence under that name in its own
 	// temporary folder: that is the command-line load.
 	public class EditorTestes
@@ -79,7 +79,7 @@ namespace Testes
 		// editor there.
 		static Form1 AbreEditor(string conteudo)
 		{
-			Suporte.PastaTemporaria("002_editor");
+			Suporte.PastaTemporaria("editor");
 			Assert.False(Path.IsPathRooted(Argumento), "the first argument would be overwritten");
 			File.WriteAllText(Argumento, conteudo);
 			return Suporte.AbreFormulario(() => new Form1());
@@ -258,7 +258,7 @@ namespace Testes
 		[Fact]
 		public void PermissaoAcimaDeUmRecusaOEditor()
 		{
-			Suporte.PastaTemporaria("002_editor");
+			Suporte.PastaTemporaria("editor");
 			File.WriteAllText("rsc/p", "2\n");
 			Form1 f = null;
 			var t = new Thread(() =>

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Testes
 {
-	// Execução de um ensaio (issue 7) pelo Form1 como o programa o cria, com o substituto do testador: cada família
+	// Execução de um ensaio pelo Form1 como o programa o cria, com o substituto do testador: cada família
 	// de testadores de ponta a ponta, uma medida reprovada, o PARAR e a retomada de um ensaio interrompido. Os
 	// diálogos (dados digitados, instruções, refazer, dados finais, pergunta de retomar) são respondidos pelo teste.
 	public class ExecucaoTestes
@@ -17,7 +17,7 @@ namespace Testes
 		// rsc/config a carregá-la com início remoto e um dado digitado no final; abre o Form1 com o testador `letra`.
 		static Form1 Abre(string letra, string arquivo, Action<XmlDocument> ajusta = null)
 		{
-			string pasta = Suporte.PastaTemporaria("001_CONTROLADOR");
+			string pasta = Suporte.PastaTemporaria("CONTROLADOR");
 			XmlDocument doc = new XmlDocument();
 			doc.Load("ensaios/" + arquivo);
 			doc.SelectSingleNode("/configEnsaio/resultados/opcaoGravacao").InnerText = "1";

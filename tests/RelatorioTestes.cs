@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Testes
 {
-	// Relatórios do fim de um ensaio (issue 8): cada opção de gravação, os arquivos únicos que acumulam e o bloco TF
+	// Relatórios do fim de um ensaio: cada opção de gravação, os arquivos únicos que acumulam e o bloco TF
 	// do PDF de um HG371+TF371. Os ensaios rodam pelo Form1 (btnInicia) com o substituto do testador.
 	public class RelatorioTestes
 	{
@@ -17,7 +17,7 @@ namespace Testes
 		// resultados/ dessa pasta, sem instruções, sem refazer e sem dados digitados a pedir.
 		static Form1 Prepara(int opcao, Action<XmlDocument> ajusta = null)
 		{
-			string pasta = Suporte.PastaTemporaria("001_CONTROLADOR");
+			string pasta = Suporte.PastaTemporaria("CONTROLADOR");
 			Program.Inicializa();
 			XmlDocument doc = new XmlDocument();
 			doc.Load("ensaios/exemplo_HG371_TF371.ens");
