@@ -235,7 +235,7 @@ namespace USB
             {
                 case 'h':
                     int v;
-                    if (medida[0] == 'h' || medida[0] == 'p') v = medida[2] + (medida[3] << 8);
+                    if (medida[0] == Testador.HGI7000 || medida[0] == Testador.HP7100) v = medida[2] + (medida[3] << 8);
                     else v = (medida[4] + (medida[5] << 8) + medida[6] + (medida[7] << 8)) / 2;   // HG371: meio da faixa
                     v = (int)(v * f);
                     escreve16(r, 2, v);

@@ -229,7 +229,7 @@ namespace CONTROLADOR
             ushort iMin = (ushort) (ensaio.configHP.medidas[index].iMin * 1000);
             pacoteEnviar[0] = ensaio.testador;
             pacoteEnviar[1] = (byte)'h';
-            if (ensaio.testador == 'h' || ensaio.testador == 'p')//CH e Portátil
+            if (ensaio.testador == Testador.HGI7000 || ensaio.testador == Testador.HP7100)//CH e Portátil
             {
                 pacoteEnviar[2] = (byte)(ensaio.configHP.medidas[index].v & 0xFF);
                 pacoteEnviar[3] = (byte)(ensaio.configHP.medidas[index].v >> 8);
@@ -285,7 +285,7 @@ namespace CONTROLADOR
             pacoteEnviar[9] = (byte)((ensaio.configIR.medidas[index].r_min & 0x0000FF00)>>8);
             pacoteEnviar[10] = (byte)((ensaio.configIR.medidas[index].r_min & 0x00FF0000)>>16);
             pacoteEnviar[11] = (byte)(ensaio.configIR.medidas[index].r_min >> 24);
-            if (ensaio.testador == (byte)'i') pacoteEnviar[12] = (byte)ensaio.configIR.medidas[index].tipo;
+            if (ensaio.testador == Testador.LGI2000) pacoteEnviar[12] = (byte)ensaio.configIR.medidas[index].tipo;
             else
             {
                 pacoteEnviar[12] = (byte)(ensaio.configIR.medidas[index].tensao & 0xFF);
@@ -299,7 +299,7 @@ namespace CONTROLADOR
         {
             pacoteEnviar[0] = ensaio.testador;
             pacoteEnviar[1] = (byte)'g';
-            if (ensaio.testador == (byte)'i')//INOKI 
+            if (ensaio.testador == Testador.LGI2000)//INOKI 
             {
                 pacoteEnviar[2] = (byte)(ensaio.configGB.medidas[index].tempo & 0xFF);
             }
@@ -319,7 +319,7 @@ namespace CONTROLADOR
         {
             pacoteEnviar[0] = ensaio.testador;
             pacoteEnviar[1] = (byte)'l';
-            if (ensaio.testador == (byte)'i')//INOKI 
+            if (ensaio.testador == Testador.LGI2000)//INOKI 
             {
                 // Convert.ToByte throws OverflowException for values above 255, unlike the plain
                 // casts used elsewhere.
@@ -373,7 +373,7 @@ namespace CONTROLADOR
             pacoteEnviar[0] = ensaio.testador;
             pacoteEnviar[1] = (byte)'t';
 
-            if (ensaio.testador == (byte)'i')
+            if (ensaio.testador == Testador.LGI2000)
             {
                 pacoteEnviar[2] = (byte)(ensaio.configTF.medidas[medidaIndex].tempo);
                 pacoteEnviar[3] = (byte)(ensaio.configTF.medidas[medidaIndex].tempo>>8);
@@ -547,7 +547,7 @@ namespace CONTROLADOR
             int retorno = solicitaRespostaEquipamento(maxTentativas);
             if (retorno == 5 || retorno == 6)//leitura de dados por página (Inoki envia página também)
             {
-                if (ensaio.testador != (byte)'i')
+                if (ensaio.testador != Testador.LGI2000)
                 {
                     resultado.resultadoIR.medidas[resultadoIndex].v = pacoteRecebido[2];
                     // Inoki replies carry no voltage, so v keeps its previous value.
@@ -574,7 +574,7 @@ namespace CONTROLADOR
                 resultado.resultadoGB.medidas[resultadoIndex].i += (ushort)(pacoteRecebido[3] << 8);
                 resultado.resultadoGB.medidas[resultadoIndex].r = pacoteRecebido[4]; 
                 resultado.resultadoGB.medidas[resultadoIndex].r += (ushort)(pacoteRecebido[5] << 8);
-                if (ensaio.testador != (byte)'i') resultado.resultadoGB.medidas[resultadoIndex].i = resultado.resultadoGB.medidas[resultadoIndex].i / 10;
+                if (ensaio.testador != Testador.LGI2000) resultado.resultadoGB.medidas[resultadoIndex].i = resultado.resultadoGB.medidas[resultadoIndex].i / 10;
             }
             return retorno;
         }
@@ -586,7 +586,7 @@ namespace CONTROLADOR
             int retorno = solicitaRespostaEquipamento(maxTentativas);
             if (retorno == 5 || retorno == 6)
             {
-                if (ensaio.testador == (byte)'i')//Inoki
+                if (ensaio.testador == Testador.LGI2000)//Inoki
                 {
                     resultado.resultadoLC.medidas[resultadoIndex].ifuga = pacoteRecebido[2];
                     resultado.resultadoLC.medidas[resultadoIndex].ifuga += (ushort)(pacoteRecebido[3] << 8);
@@ -626,7 +626,7 @@ namespace CONTROLADOR
             int retorno = solicitaRespostaEquipamento(maxTentativas);
             if (retorno == 5 || retorno == 6)
             {
-                if (ensaio.testador == (byte)'i')//Inoki
+                if (ensaio.testador == Testador.LGI2000)//Inoki
                 {
                     ushort vTeste = pacoteRecebido[2];
                     // Only the low 4 bits of byte 3 belong to the voltage, giving 12 bits. The
@@ -685,7 +685,7 @@ namespace CONTROLADOR
             {
                 // Inoki firmware 3 or older sends 60 bytes per part starting at byte 4. Newer
                 // firmware sends 59 bytes starting at byte 5.
-                if (form1.testadorModelo == 'i' && form1.testadorFirmware <= 3)
+                if (form1.testadorModelo == Testador.LGI2000 && form1.testadorFirmware <= 3)
                     Array.Copy(pacoteRecebido, 4, bufferResultado, parte * 60, 60);
                 else
                     Array.Copy(pacoteRecebido, 5, bufferResultado, parte * 59, 59);
@@ -728,7 +728,7 @@ namespace CONTROLADOR
         {
             // The model is not yet known here, so a fixed prefix is sent and the model is taken
             // from byte 0 of the reply.
-            pacoteEnviar[0] = (byte)'q';
+            pacoteEnviar[0] = Testador.QUALQUER;
             pacoteEnviar[1] = (byte)'v';
             int retorno = solicitaRespostaEquipamento(3);
             if (retorno == 9)

@@ -64,7 +64,7 @@ namespace CONTROLADOR
 
 		private bool verificaLGI2000Conectado()
 		{
-			pai.comunicacao.pacoteEnviar[0] = 0x69;
+			pai.comunicacao.pacoteEnviar[0] = Testador.LGI2000;
 			pai.comunicacao.pacoteEnviar[1] = 0x61;
 			if (pai.comunicacao.solicitaRespostaEquipamento(1) == 0)
 				return false;
@@ -106,7 +106,7 @@ namespace CONTROLADOR
 				Validacao.InsereBD("ENSAIO-INICIO", "Ensaio iniciado. Indentificação: <" + resultado.id + ">. Configuração: " + ensaio.arquivo);
 
 				//Se for LGI2000, verifica se o equipamento está conectado
-				if (ensaio.testador == 0x69)
+				if (ensaio.testador == Testador.LGI2000)
 				{
 					int count = 0;
 					do
@@ -145,7 +145,7 @@ namespace CONTROLADOR
 				executaEnsaioOrdem(4);
 
 				//manda comando de reset para os relés
-				if (ensaio.testador == 0x69)
+				if (ensaio.testador == Testador.LGI2000)
 				{
 					System.Threading.Thread.Sleep(100);
 					if (!pai.comunicacao.enviaResetReles(ensaio))
@@ -286,7 +286,7 @@ namespace CONTROLADOR
             numero_medidas = 0;
 			erroMedida = false;
 			millis = 0;
-			if (ensaio.testador == 0x33 || ensaio.testador == 0x74)
+			if (ensaio.testador == Testador.HG371 || ensaio.testador == Testador.HG371TF371)
 				label_tipo_ensaio = "tensão suportável";
 			else
 				label_tipo_ensaio = "rigidez dielétrica";
@@ -322,7 +322,7 @@ namespace CONTROLADOR
 				if (!string.IsNullOrEmpty(this.ensaio.configHP.medidas[numero_medidas].observacao))
 					s += " - " + this.ensaio.configHP.medidas[numero_medidas].observacao;
 				s += ":";
-				if (this.ensaio.testador == 0x68 || this.ensaio.testador == 0x70)
+				if (this.ensaio.testador == Testador.HGI7000 || this.ensaio.testador == Testador.HP7100)
 				{
 					s += System.Convert.ToString(this.ensaio.configHP.medidas[numero_medidas].vI) + "V ";
 					s += System.Convert.ToString(this.ensaio.configHP.medidas[numero_medidas].tempoS) + "s / ";
@@ -503,7 +503,7 @@ namespace CONTROLADOR
 
 			numero_medidas = 0;
 			erroMedida = false;
-			if (ensaio.testador == 0x33 || ensaio.testador == 0x74)
+			if (ensaio.testador == Testador.HG371 || ensaio.testador == Testador.HG371TF371)
 				label_tipo_ensaio = "continuidade de aterramento";
 			else
 				label_tipo_ensaio = "resistência de aterramento";
@@ -531,7 +531,7 @@ namespace CONTROLADOR
 				if (!string.IsNullOrEmpty(this.ensaio.configGB.medidas[numero_medidas].observacao))
 					s += " - " + this.ensaio.configGB.medidas[numero_medidas].observacao;
 				s += ":";
-				if (this.ensaio.testador == 104 || this.ensaio.testador == 103)
+				if (this.ensaio.testador == Testador.HGI7000 || this.ensaio.testador == Testador.GBT7200)
 				{
 					s += System.Convert.ToString(this.ensaio.configGB.medidas[numero_medidas].i) + "A ";
 					s += System.Convert.ToString(this.ensaio.configGB.medidas[numero_medidas].tempo) + "s ";
@@ -539,7 +539,7 @@ namespace CONTROLADOR
 					s += System.Convert.ToString(this.ensaio.configGB.medidas[numero_medidas].r_max) + "mR ";
 					s += System.Convert.ToString(this.ensaio.configGB.medidas[numero_medidas].freq) + "Hz ";
 				}
-				else if (this.ensaio.testador == 0x33 || this.ensaio.testador == 0x74)
+				else if (this.ensaio.testador == Testador.HG371 || this.ensaio.testador == Testador.HG371TF371)
 				{
 					s += System.Convert.ToString(this.ensaio.configGB.medidas[numero_medidas].i) + "A ";
 					s += System.Convert.ToString(this.ensaio.configGB.medidas[numero_medidas].tempo) + "s ";
@@ -557,7 +557,7 @@ namespace CONTROLADOR
 				//Pergunta o operador
 				if (!this.ensaio.configGB.medidas[numero_medidas].inicio || erroMedida)
 				{
-					if (ensaio.testador == 0x69)
+					if (ensaio.testador == Testador.LGI2000)
 						if (!pai.comunicacao.enviaResetReles(ensaio))
 						{
 							textoSaida.BeginInvoke(escrevedelegado, "Problema na reinicialização dos relés.", Color.Red);
@@ -670,7 +670,7 @@ namespace CONTROLADOR
 					s += System.Convert.ToString(numero_medidas + 1);
 					s += ":";
 					s += System.Convert.ToString(resultado.resultadoGB.medidas[numero_medidas].i);
-					if (ensaio.testador == 0x69)
+					if (ensaio.testador == Testador.LGI2000)
 						s += "mA ";
 					else
 						s += "A ";
@@ -759,7 +759,7 @@ namespace CONTROLADOR
 				if (!string.IsNullOrEmpty(this.ensaio.configIR.medidas[numero_medidas].observacao))
 					s += " - " + this.ensaio.configIR.medidas[numero_medidas].observacao;
 				s += ":";
-				if (this.ensaio.testador == 0x69)
+				if (this.ensaio.testador == Testador.LGI2000)
 				{
 					if (this.ensaio.configIR.medidas[numero_medidas].tipo == 0)
 						s += " Fase-Neutro para gabinete / ";
@@ -777,7 +777,7 @@ namespace CONTROLADOR
 				else
 					s += "resistência acima de " + Utils.RIR2string(this.ensaio.configIR.medidas[numero_medidas].r_min);
 
-				if (this.ensaio.testador != 0x69)
+				if (this.ensaio.testador != Testador.LGI2000)
 					s += " / " + this.ensaio.configIR.medidas[numero_medidas].tensao.ToString() + "V";
 
 				textoSaida.BeginInvoke(escrevedelegado, s, Color.Black);
@@ -786,7 +786,7 @@ namespace CONTROLADOR
 				if (!this.ensaio.configIR.medidas[numero_medidas].inicio || erroMedida)
 				{
 					//manda comando de reset para os relés
-					if (ensaio.testador == 0x69)
+					if (ensaio.testador == Testador.LGI2000)
 						if (!pai.comunicacao.enviaResetReles(ensaio))
 						{
 							textoSaida.BeginInvoke(escrevedelegado, "Problema na reinicialização dos relés.", Color.Red);
@@ -873,7 +873,7 @@ namespace CONTROLADOR
 					s += System.Convert.ToString(numero_medidas + 1);
 					s += ":";
 					s += Utils.RIR2string(resultado.resultadoIR.medidas[numero_medidas].r);
-					if (this.ensaio.testador != 0x69)
+					if (this.ensaio.testador != Testador.LGI2000)
 						s += " " + resultado.resultadoIR.medidas[numero_medidas].v.ToString() + "V";
 					s += " " + IRResultado.texto[resultado.resultadoIR.medidas[numero_medidas].resultado];
 					if (resultado.resultadoIR.medidas[numero_medidas].resultado == 0)
@@ -950,7 +950,7 @@ namespace CONTROLADOR
 			s = "Ensaio de " + label_tipo_ensaio + " - Iniciando";
 			textoSaida.BeginInvoke(escrevedelegado, s, Color.Black);
 
-			if (this.ensaio.testador != 0x69)
+			if (this.ensaio.testador != Testador.LGI2000)
 			{
 				s = "\tConfigurações: ";
 				s += " Vmin=";
@@ -977,7 +977,7 @@ namespace CONTROLADOR
 				if (!string.IsNullOrEmpty(this.ensaio.configLC.medidas[numero_medidas].observacao))
 					s += " - " + this.ensaio.configLC.medidas[numero_medidas].observacao;
 				s += ":";
-				if (this.ensaio.testador == 0x69)
+				if (this.ensaio.testador == Testador.LGI2000)
 				{
 					if (this.ensaio.configLC.medidas[numero_medidas].metodo == 0)
 						s += " Método direto - ";
@@ -1018,7 +1018,7 @@ namespace CONTROLADOR
 				//Pergunta o operador
 				if (!this.ensaio.configLC.medidas[numero_medidas].inicio || erroMedida)
 				{
-					if (ensaio.testador == 0x69)
+					if (ensaio.testador == Testador.LGI2000)
 						if (!pai.comunicacao.enviaResetReles(ensaio))
 						{
 							textoSaida.BeginInvoke(escrevedelegado, "Problema na reinicialização dos relés.", Color.Red);
@@ -1095,7 +1095,7 @@ namespace CONTROLADOR
 					s += System.Convert.ToString(numero_medidas + 1);
 					s += ":";
 
-					if (this.ensaio.testador == 0x69)
+					if (this.ensaio.testador == Testador.LGI2000)
 					{
 						if (resultado.resultadoLC.medidas[numero_medidas].ifuga > ensaio.configLC.medidas[numero_medidas].i_max)
 							resultado.resultadoLC.medidas[numero_medidas].resultado = 1;
@@ -1203,7 +1203,7 @@ namespace CONTROLADOR
 					pai.medidaRefaz = false;
 			}
 			//reseta os relés no final
-			if (ensaio.testador != 0x69)
+			if (ensaio.testador != Testador.LGI2000)
 			{
 				System.Threading.Thread.Sleep(50);
 				if (!pai.comunicacao.enviaResetReles(ensaio))
@@ -1408,7 +1408,7 @@ namespace CONTROLADOR
 				if (!string.IsNullOrEmpty(this.ensaio.configTF.medidas[numero_medidas].observacao))
 					s += " - " + this.ensaio.configTF.medidas[numero_medidas].observacao;
 				s += ":";
-				if (this.ensaio.testador == 0x69)
+				if (this.ensaio.testador == Testador.LGI2000)
 				{
 					s += this.ensaio.configTF.medidas[numero_medidas].v_min.ToString() +
 									"V a " + this.ensaio.configTF.medidas[numero_medidas].v_max.ToString() + "V / ";
@@ -1445,7 +1445,7 @@ namespace CONTROLADOR
 				if (!this.ensaio.configTF.medidas[numero_medidas].inicio || erroMedida)
 				{
 					//manda comando de reset para os relés
-					if (ensaio.testador == 0x69)
+					if (ensaio.testador == Testador.LGI2000)
 						if (!pai.comunicacao.enviaResetReles(ensaio))
 						{
 							textoSaida.BeginInvoke(escrevedelegado, "Problema na reinicialização dos relés.", Color.Red);
@@ -1523,7 +1523,7 @@ namespace CONTROLADOR
 
 					// Tester 0x69 checks voltage first, then either power or current depending on
 					// formaControle; a power or current failure overrides a voltage failure code.
-					if (this.resultado.testador == 0x69)
+					if (this.resultado.testador == Testador.LGI2000)
 					{
 						if (ensaio.configTF.formaControle == 0)
 						{//controla por Watt
@@ -1559,7 +1559,7 @@ namespace CONTROLADOR
 					s += System.Convert.ToString(numero_medidas + 1);
 					s += ":";
 					s += resultado.resultadoTF.medidas[numero_medidas].v.ToString("F1") + "V ";
-					if (resultado.testador == 0x69)
+					if (resultado.testador == Testador.LGI2000)
 					{
 						if (ensaio.configTF.formaControle == 0)
 							s += resultado.resultadoTF.medidas[numero_medidas].i_p.ToString("F0") + "VA ";

@@ -12,7 +12,7 @@ namespace CONTROLADOR
         }
 
         /// <summary>
-        /// Only models 51 and 116 change the title. Other models keep the designer's default text.
+        /// Only HG371 and HG371+TF371 change the title. Other models keep the designer's default text.
         /// </summary>
         public void ajustaLayout(Byte testador)
         {

@@ -12,7 +12,7 @@ namespace CONTROLADOR
         }
 
         /// <summary>
-        /// Models 51 and 116 call the test "tensão suportável", as ExecutaEnsaio does.
+        /// HG371 and HG371+TF371 call the test "tensão suportável", as ExecutaEnsaio does.
         /// </summary>
         public void ajustaLayout(byte testador)
         {

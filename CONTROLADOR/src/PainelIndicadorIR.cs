@@ -12,7 +12,7 @@ namespace CONTROLADOR
         }
 
         /// <summary>
-        /// Model 105 sends no test voltage, so only the resistance is shown.
+        /// LGI2000 sends no test voltage, so only the resistance is shown.
         /// </summary>
         public void ajustaLayout(byte testador)
         {

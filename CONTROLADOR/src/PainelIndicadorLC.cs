@@ -12,7 +12,7 @@ namespace CONTROLADOR
         }
 
         /// <summary>
-        /// Model 105 reads one leakage current and no supply voltage; the others read AC and DC.
+        /// LGI2000 reads one leakage current and no supply voltage; the others read AC and DC.
         /// </summary>
         public void ajustaLayout(byte testador)
         {

@@ -13,13 +13,13 @@ namespace CONTROLADOR
       
 
         /// <summary>
-        /// Rearranges the panel for the tester model. Tester 105 gets a reduced layout where only
+        /// Rearranges the panel for the tester model. LGI2000 gets a reduced layout where only
         /// labelV and labelPAP stay visible, each stretched across its whole row. Any other value
         /// restores the full five-value layout.
         /// </summary>
         public void ajustaLayout(byte testador)
         {
-            if (testador==105)
+            if (testador==Testador.LGI2000)
             {
 
                 this.labelI.Visible = false;
@@ -100,10 +100,10 @@ namespace CONTROLADOR
         {
 
 
-            if (resultado.testador == 105)
+            if (resultado.testador == Testador.LGI2000)
             {
                 this.labelV.BeginInvoke(new MethodInvoker(() => this.labelV.Text = resultado.resultadoTF.medidas[indexMedida].v.ToString("F1") + " V"));
-                // On tester 105, i_p is shown in amperes when formaControle is 1, and in VA for
+                // On LGI2000, i_p is shown in amperes when formaControle is 1, and in VA for
                 // any other value.
                 if (resultado.resultadoTF.formaControle == 1)
                 {
@@ -145,7 +145,7 @@ namespace CONTROLADOR
 
             }
 
-            if (resultado.testador == 105)
+            if (resultado.testador == Testador.LGI2000)
             {
                 this.labelV.BeginInvoke(new MethodInvoker(() => this.labelV.Text = resultado.resultadoTF.medidas[indexMedida].v.ToString("F1") + " V"));
                 if (resultado.resultadoTF.formaControle == 1)

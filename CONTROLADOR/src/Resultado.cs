@@ -129,8 +129,8 @@ namespace CONTROLADOR
    // The model code picks the dump layout. 105 uses the LGI2000 layout, and 51 or 116 use the
    // HG371 layout. Every other code falls through to the HGI7000 layout, so a new model with a
    // different layout needs its own branch here.
-   if (_form1.testadorModelo == 105) resultadoEEPROMExtraiLGI2000(_form1, buffer);
-   else if (_form1.testadorModelo == 51 || _form1.testadorModelo == 116) resultadoEEPROMExtraiHG371(_form1, buffer);
+   if (_form1.testadorModelo == Testador.LGI2000) resultadoEEPROMExtraiLGI2000(_form1, buffer);
+   else if (_form1.testadorModelo == Testador.HG371 || _form1.testadorModelo == Testador.HG371TF371) resultadoEEPROMExtraiHG371(_form1, buffer);
    else resultadoEEPROMExtraiHGI7000(_form1, buffer);
   }
 

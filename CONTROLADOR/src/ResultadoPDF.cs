@@ -624,7 +624,7 @@ namespace CONTROLADOR
             gfx.DrawLine(penTabela, 50, offset, 50, offset + lineHeight);
             gfx.DrawLine(penTabela, 545, offset, 545, offset + lineHeight);
 
-            if (resultado.testador == 51 || resultado.testador == 116)gfx.DrawString("Tensão suportável", fontTextoBold, XBrushes.Black, new XRect(54, offset, 495, lineHeight), XStringFormats.Center);
+            if (resultado.testador == Testador.HG371 || resultado.testador == Testador.HG371TF371)gfx.DrawString("Tensão suportável", fontTextoBold, XBrushes.Black, new XRect(54, offset, 495, lineHeight), XStringFormats.Center);
             else gfx.DrawString("Rigidez dielétrica", fontTextoBold, XBrushes.Black, new XRect(54, offset, 495, lineHeight), XStringFormats.Center);
 
             offset += lineHeight;
@@ -684,7 +684,7 @@ namespace CONTROLADOR
                     gfx.DrawString("Configurações:", fontTextoBold, XBrushes.Black, new XRect(104, offset, 395, lineHeight), XStringFormats.TopLeft);
                     offset += lineHeight;
                     string configura = "";
-                    if ((resultado.testador == 104) || (resultado.testador == 112))
+                    if ((resultado.testador == Testador.HGI7000) || (resultado.testador == Testador.HP7100))
                     {
                         // For testador 104 or 112, the ramp-up step is listed only when tempoS is
                         // nonzero and the ramp-down step only when tempoD is nonzero. Example: vI
@@ -732,7 +732,7 @@ namespace CONTROLADOR
             gfx.DrawLine(penTabela, 50, offset, 545, offset);
             gfx.DrawLine(penTabela, 50, offset, 50, offset + lineHeight);
             gfx.DrawLine(penTabela, 545, offset, 545, offset + lineHeight);
-            if (resultado.testador == 105)
+            if (resultado.testador == Testador.LGI2000)
                 gfx.DrawString("Resistência de isolação - IEC 62353 5.3.4", fontTextoBold, XBrushes.Black, new XRect(54, offset, 495, lineHeight), XStringFormats.Center);
             else
                 gfx.DrawString("Resistência de isolação", fontTextoBold, XBrushes.Black, new XRect(54, offset, 495, lineHeight), XStringFormats.Center);
@@ -798,7 +798,7 @@ namespace CONTROLADOR
                     offset += lineHeight;
                 }
 
-                if (resultado.testador == 105)
+                if (resultado.testador == Testador.LGI2000)
                     gfx.DrawString("Leitura: " + Utils.RIR2string(resultado.resultadoIR.medidas[i].r), fontTextoBold, XBrushes.Black, new XRect(104, offset, 395, lineHeight), XStringFormats.Center);
                 else
                     gfx.DrawString("Leitura: " + Utils.RIR2string(resultado.resultadoIR.medidas[i].r) + " " + resultado.resultadoIR.medidas[i].v + "V", fontTextoBold, XBrushes.Black, new XRect(104, offset, 395, lineHeight), XStringFormats.Center);
@@ -820,9 +820,9 @@ namespace CONTROLADOR
             gfx.DrawLine(penTabela, 50, offset, 545, offset);
             gfx.DrawLine(penTabela, 50, offset, 50, offset + lineHeight);
             gfx.DrawLine(penTabela, 545, offset, 545, offset + lineHeight);
-            if (resultado.testador == 105)
+            if (resultado.testador == Testador.LGI2000)
                 gfx.DrawString("Resistência do terra de proteção - IEC 62353 5.3.2", fontTextoBold, XBrushes.Black, new XRect(54, offset, 495, lineHeight), XStringFormats.Center);
-            else if (resultado.testador == 51 || resultado.testador == 116)
+            else if (resultado.testador == Testador.HG371 || resultado.testador == Testador.HG371TF371)
                 gfx.DrawString("Continuidade de aterramento", fontTextoBold, XBrushes.Black, new XRect(54, offset, 495, lineHeight), XStringFormats.Center);
             else
                 gfx.DrawString("Resistência de aterramento", fontTextoBold, XBrushes.Black, new XRect(54, offset, 495, lineHeight), XStringFormats.Center);
@@ -842,7 +842,7 @@ namespace CONTROLADOR
                 {
                     // For testador 105, GB config prints an extra line for the figure reference,
                     // so it reserves 3 lines instead of 2.
-                    if (resultado.testador == 105) alturaMedidaPrincipal = alturaMedidaPrincipal + 3;
+                    if (resultado.testador == Testador.LGI2000) alturaMedidaPrincipal = alturaMedidaPrincipal + 3;
                     else alturaMedidaPrincipal = alturaMedidaPrincipal + 2;
                 }
 
@@ -873,7 +873,7 @@ namespace CONTROLADOR
 
                     offset += lineHeight;
 
-                    if (resultado.testador == 105)
+                    if (resultado.testador == Testador.LGI2000)
                     {
                         gfx.DrawString("IEC 62353 - Figura 1", fontInstrucao, XBrushes.Black, new XRect(104, offset, 395, lineHeight), XStringFormats.TopLeft);
                         offset += lineHeight;
@@ -882,7 +882,7 @@ namespace CONTROLADOR
                             fontTexto, XBrushes.Black, new XRect(104, offset, 395, lineHeight), XStringFormats.TopLeft);
                         offset += lineHeight;
                     }
-                    else if (resultado.testador == 51 || resultado.testador == 116)
+                    else if (resultado.testador == Testador.HG371 || resultado.testador == Testador.HG371TF371)
                     {
                         gfx.DrawString("Corrente: " + ensaio.configGB.medidas[i].i + "A   " +
                                                 "Tempo: " + ensaio.configGB.medidas[i].tempo + "s   " +
@@ -904,7 +904,7 @@ namespace CONTROLADOR
                 if (resultado.resultadoGB.medidas[i].r != 65535) strR = resultado.resultadoGB.medidas[i].r.ToString();
                 else strR = "SUP ";
                 // The current unit differs by tester: mA for testador 105 and A for the rest.
-                if (resultado.testador == 105)
+                if (resultado.testador == Testador.LGI2000)
                     gfx.DrawString("Leituras:   " + resultado.resultadoGB.medidas[i].i + "mA    " + strR + " mOhms", fontTextoBold, XBrushes.Black, new XRect(104, offset, 395, lineHeight), XStringFormats.Center);
                 else
                     gfx.DrawString("Leituras:   " + resultado.resultadoGB.medidas[i].i + "A    " + strR + " mOhms", fontTextoBold, XBrushes.Black, new XRect(104, offset, 395, lineHeight), XStringFormats.Center);
@@ -929,7 +929,7 @@ namespace CONTROLADOR
             gfx.DrawLine(penTabela, 50, offset, 545, offset);
             gfx.DrawLine(penTabela, 50, offset, 50, offset + lineHeight);
             gfx.DrawLine(penTabela, 545, offset, 545, offset + lineHeight);
-            if (resultado.testador == 105)
+            if (resultado.testador == Testador.LGI2000)
                 gfx.DrawString("Corrente de fuga - IEC 62353 5.3.3", fontTextoBold, XBrushes.Black, new XRect(54, offset, 495, lineHeight), XStringFormats.Center);
             else
                 gfx.DrawString("Corrente de fuga", fontTextoBold, XBrushes.Black, new XRect(54, offset, 495, lineHeight), XStringFormats.Center);
@@ -938,7 +938,7 @@ namespace CONTROLADOR
             // This supply-voltage line sits outside the per-measurement height check and is only
             // tested by the header check above. The three-phase values are shown only when both
             // vAlimF2 and vAlimF3 differ from 65535.
-            if (resultado.testador != 105)
+            if (resultado.testador != Testador.LGI2000)
             {
                 gfx.DrawLine(penTabela, 50, offset, 545, offset);
                 gfx.DrawLine(penTabela, 50, offset, 50, offset + lineHeight);
@@ -962,7 +962,7 @@ namespace CONTROLADOR
                 if (mostraObs) if (!String.IsNullOrEmpty(ensaio.configLC.medidas[i].observacao)) alturaMedidaPrincipal++;
                 // LC reserves 4 config lines: the label plus three text lines for either tester
                 // branch, and one more for the three-phase switch line of the other testers.
-                if (mostraConfig) alturaMedidaPrincipal = alturaMedidaPrincipal + (ensaio.configLC.temModTrif && resultado.testador != 105 ? 5 : 4);
+                if (mostraConfig) alturaMedidaPrincipal = alturaMedidaPrincipal + (ensaio.configLC.temModTrif && resultado.testador != Testador.LGI2000 ? 5 : 4);
                 if (mostraInstru)
                 {
                     if (gfx.MeasureString(ensaio.configLC.medidas[i].instrucao, fontInstrucao).Width <= 341) alturaMedidaPrincipal = alturaMedidaPrincipal + 2;
@@ -996,7 +996,7 @@ namespace CONTROLADOR
 
                     offset += lineHeight;
 
-                    if (resultado.testador == 105)
+                    if (resultado.testador == Testador.LGI2000)
                     {
                         string textoTest;
 
@@ -1050,7 +1050,7 @@ namespace CONTROLADOR
                     }
                 }
 
-                if (resultado.testador == 105)
+                if (resultado.testador == Testador.LGI2000)
                 {
                     if (resultado.resultadoLC.medidas[i].ifuga != 65535) gfx.DrawString("Leitura:  " + resultado.resultadoLC.medidas[i].ifuga + "uA", fontTextoBold, XBrushes.Black, new XRect(104, offset, 395, lineHeight), XStringFormats.Center);
                     else gfx.DrawString("Leitura:  SUP uA", fontTextoBold, XBrushes.Black, new XRect(104, offset, 395, lineHeight), XStringFormats.Center);
@@ -1083,7 +1083,7 @@ namespace CONTROLADOR
             gfx.DrawLine(penTabela, 50, offset, 545, offset);
             gfx.DrawLine(penTabela, 50, offset, 50, offset + lineHeight);
             gfx.DrawLine(penTabela, 545, offset, 545, offset + lineHeight);
-            if (resultado.testador == 105) gfx.DrawString("Teste funcional - IEC 62353 5.4", fontTextoBold, XBrushes.Black, new XRect(54, offset, 495, lineHeight), XStringFormats.Center);
+            if (resultado.testador == Testador.LGI2000) gfx.DrawString("Teste funcional - IEC 62353 5.4", fontTextoBold, XBrushes.Black, new XRect(54, offset, 495, lineHeight), XStringFormats.Center);
             else gfx.DrawString("Teste funcional", fontTextoBold, XBrushes.Black, new XRect(54, offset, 495, lineHeight), XStringFormats.Center);
             offset += lineHeight;
 
@@ -1093,7 +1093,7 @@ namespace CONTROLADOR
                 // none.
                 alturaMedidaPrincipal = 1;
                 // Config takes the label plus one line for testador 105, plus two for the others.
-                if (mostraConfig) alturaMedidaPrincipal = alturaMedidaPrincipal + (resultado.testador == 105 ? 2 : 3);
+                if (mostraConfig) alturaMedidaPrincipal = alturaMedidaPrincipal + (resultado.testador == Testador.LGI2000 ? 2 : 3);
                 if (mostraInstru)
                 {
                     if (gfx.MeasureString(ensaio.configTF.medidas[i].instrucao, fontInstrucao).Width <= 341) alturaMedidaPrincipal = alturaMedidaPrincipal + 2;
@@ -1133,7 +1133,7 @@ namespace CONTROLADOR
                     gfx.DrawString("Configurações:", fontTextoBold, XBrushes.Black, new XRect(104, offset, 495, lineHeight), XStringFormats.TopLeft);
                     offset += lineHeight;
 
-                    if (resultado.testador == 105)
+                    if (resultado.testador == Testador.LGI2000)
                     {
                         if (ensaio.configTF.formaControle == 1)
                         {
@@ -1169,7 +1169,7 @@ namespace CONTROLADOR
                     insereInstrucao(ensaio.configTF.medidas[i].instrucao);
                 }
 
-                if (resultado.testador == 105)
+                if (resultado.testador == Testador.LGI2000)
                 {
                     // formaControle == 1 means i_p is a current printed with three decimals.
                     // Otherwise i_p is a power printed in VA with no decimals.

@@ -289,8 +289,8 @@ namespace CONTROLADOR
         {
             if (resultado.resultadoHP.quantMedidas > 0)
             {
-                // Models 51 and 116 use different test titles from the other models.
-                if (resultado.testador == 51 || resultado.testador == 116)
+                // HG371 and HG371+TF371 use different test titles from the other models.
+                if (resultado.testador == Testador.HG371 || resultado.testador == Testador.HG371TF371)
                     novaLinha("Ensaio de tensão supotável");
                 else
                     novaLinha("Ensaio de rigidez dielétrica");
@@ -326,7 +326,7 @@ namespace CONTROLADOR
         {
             if (resultado.resultadoGB.quantMedidas > 0)
             {
-                if (resultado.testador == 51 || resultado.testador == 116)
+                if (resultado.testador == Testador.HG371 || resultado.testador == Testador.HG371TF371)
                     novaLinha("Ensaio de continuidade de aterramento");
                 else
                     novaLinha("Ensaio de resistência de aterramento");
@@ -336,7 +336,7 @@ namespace CONTROLADOR
 
             for (int i = 0; i < resultado.resultadoGB.quantMedidas; i++)
             {
-                // On T105, the ground-bond current is in milliamps. Other models report it in
+                // On LGI2000, the ground-bond current is in milliamps. Other models report it in
                 // amps.
                 if (pai.testadorModelo == Testador.LGI2000)
                     linhaTexto = "  Medida" + numeroMedida.ToString() + ": " + resultado.resultadoGB.medidas[i].i.ToString() + "mA ";
@@ -409,7 +409,7 @@ namespace CONTROLADOR
 
             for (uint i = 0; i < resultado.resultadoLC.quantMedidas; i++)
             {
-                // T105 records one leakage value per measurement. Other models record AC and DC
+                // LGI2000 records one leakage value per measurement. Other models record AC and DC
                 // values, printed as two lines that share one measurement number.
                 if (resultado.testador == Testador.LGI2000)
                 {
@@ -482,7 +482,7 @@ namespace CONTROLADOR
                 if (resultado.testador == Testador.LGI2000)
                 {
                     linhaTexto = linhaTexto + resultado.resultadoTF.medidas[i].v.ToString("F1") + "V ";
-                    // On T105, i_p holds current when formaControle is 1 and power in VA
+                    // On LGI2000, i_p holds current when formaControle is 1 and power in VA
                     // otherwise.
                     if (resultado.resultadoTF.formaControle == 1)  // Corrente
                         linhaTexto = linhaTexto + resultado.resultadoTF.medidas[i].i_p.ToString("F3") + "A ";

@@ -33,19 +33,19 @@ namespace editor
                     // checked, 'i' (105) is recorded and the final else branch writes the LGI2000
                     // blocks.
                     if (radioButtonTestadorHGI7000.Checked)
-                        writer.WriteElementString("testador", ((byte)'h').ToString());
+                        writer.WriteElementString("testador", Testador.HGI7000.ToString());
                     else if (radioButtonTestadorHP7100.Checked)
-                        writer.WriteElementString("testador", ((byte)'p').ToString());
+                        writer.WriteElementString("testador", Testador.HP7100.ToString());
                     else if (radioButtonTestadorGBT7200.Checked)
-                        writer.WriteElementString("testador", ((byte)'g').ToString());
+                        writer.WriteElementString("testador", Testador.GBT7200.ToString());
                     else if (radioButtonTestadorLCT7300.Checked)
-                        writer.WriteElementString("testador", ((byte)'l').ToString());
+                        writer.WriteElementString("testador", Testador.LCT7300.ToString());
                     else if (radioButtonTestadorHG371.Checked)
-                        writer.WriteElementString("testador", ((byte)'3').ToString());
+                        writer.WriteElementString("testador", Testador.HG371.ToString());
                     else if (radioButtonTestadorHG371TF371.Checked)
-                        writer.WriteElementString("testador", ((byte)'t').ToString());
+                        writer.WriteElementString("testador", Testador.HG371TF371.ToString());
                     else
-                        writer.WriteElementString("testador", ((byte)'i').ToString());
+                        writer.WriteElementString("testador", Testador.LGI2000.ToString());
 
                     // Booleans are written as "True" or "False", the form Convert.ToBoolean reads
                     // back.

@@ -415,7 +415,7 @@ namespace editor
             dataGridTF.Rows.Clear();
             // formaControle 1 selects the current method and any other value selects power. The
             // headers and the values in columns 7 and 8 must switch together.
-            if (ensaio.configLGI2000TF.formaControle==1)
+            if (ensaio.configLGI2000TF.formaControle == FormaControle.Corrente)
             {
                 dataGridTF.Columns[8].HeaderText = "Corrente máxima (A)";
                 dataGridTF.Columns[7].HeaderText = "Corrente mínima (A)";
@@ -430,7 +430,7 @@ namespace editor
             }
             foreach (ConfigMedidaTF md in ensaio.configLGI2000TF.medidas)
             {
-                if(ensaio.configLGI2000TF.formaControle == 1)// metodo da corrente
+                if(ensaio.configLGI2000TF.formaControle == FormaControle.Corrente)// metodo da corrente
                     dataGridTF.Rows.Add(i++, md.inicio, md.tempo, md.limite_v, md.limite_pi, md.v_min, md.v_max, md.i_min, md.i_max, md.instrucao);
                 else //metodo da potencia
                     dataGridTF.Rows.Add(i++, md.inicio, md.tempo, md.limite_v, md.limite_pi, md.v_min, md.v_max, md.p_min, md.p_max, md.instrucao);

@@ -299,9 +299,9 @@ namespace editor {
 
             var testador = Convert.ToByte(doc.SelectNodes("/configEnsaio/geral/testador")[0].InnerText);
             // This must pick the same box that salvaHGI7000IRXML chose from the radio button. Any
-            // testador other than 0x70 falls to comboBoxOrdem4, and Convert.ToByte throws
+            // testador other than HP7100 falls to comboBoxOrdem4, and Convert.ToByte throws
             // OverflowException above 255.
-            if (testador == 0x70) cbO = comboBoxOrdem2;
+            if (testador == Testador.HP7100) cbO = comboBoxOrdem2;
             else cbO = comboBoxOrdem4;
 
             // This is the box chosen above, so the same (byte) wrap and range rule apply as for

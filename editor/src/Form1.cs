@@ -308,18 +308,18 @@ namespace editor
                 // other value leaves all the tester buttons unchanged and loads no table, but
                 // still reaches the end and enables saving. Convert.ToByte throws on text that is
                 // not a number or on a value above 255, and that ends up in the catch.
-                if      (tipoEquipamento == 104) { radioButtonTestadorHGI7000.Checked = true; }
-                else if (tipoEquipamento == 112) { radioButtonTestadorHP7100.Checked = true; }
-                else if (tipoEquipamento == 103) { radioButtonTestadorGBT7200.Checked = true; }
-                else if (tipoEquipamento == 108) { radioButtonTestadorLCT7300.Checked = true; }
-                else if (tipoEquipamento == 51) { radioButtonTestadorHG371.Checked = true; }
-                else if (tipoEquipamento == 116) { radioButtonTestadorHG371TF371.Checked = true; }
-                else if (tipoEquipamento == 105) { radioButtonTestadorLGI2000.Checked = true; }
+                if      (tipoEquipamento == Testador.HGI7000) { radioButtonTestadorHGI7000.Checked = true; }
+                else if (tipoEquipamento == Testador.HP7100) { radioButtonTestadorHP7100.Checked = true; }
+                else if (tipoEquipamento == Testador.GBT7200) { radioButtonTestadorGBT7200.Checked = true; }
+                else if (tipoEquipamento == Testador.LCT7300) { radioButtonTestadorLCT7300.Checked = true; }
+                else if (tipoEquipamento == Testador.HG371) { radioButtonTestadorHG371.Checked = true; }
+                else if (tipoEquipamento == Testador.HG371TF371) { radioButtonTestadorHG371TF371.Checked = true; }
+                else if (tipoEquipamento == Testador.LGI2000) { radioButtonTestadorLGI2000.Checked = true; }
 
                 // The IR module flag is read only for codes 104 and 112; for other models the
                 // checkbox keeps whatever state it had. It has to be set here, before the loading
                 // block, because that block checks it to decide whether to load the IR table.
-                if (tipoEquipamento == 104 || tipoEquipamento == 112)
+                if (tipoEquipamento == Testador.HGI7000 || tipoEquipamento == Testador.HP7100)
                     checkBoxModuloIR.Checked = Utils.XMLextraiBool(config, "/configEnsaio/geral/hgiIR", 0, false);
 
                 textBoxTipo.Text = config.SelectNodes("/configEnsaio/geral/modelo")[0].InnerText;
@@ -339,7 +339,7 @@ namespace editor
                 carregaResultadosXML(config);
                 
                 // LGI2000
-                if (tipoEquipamento == 105)
+                if (tipoEquipamento == Testador.LGI2000)
                 {
                     // tipoPA is reused for three different nodes: tipoPA, ClasseProt and Rede.
                     // These three nodes are required only when the tester is 105. A value that
@@ -363,7 +363,7 @@ namespace editor
 
 
                 // Carrega dados do XML
-                if (tipoEquipamento == 104)
+                if (tipoEquipamento == Testador.HGI7000)
                 {
                     // Tables per code: 104 loads HP, GB and LC, plus IR when the flag is set; 112
                     // loads only HP, plus IR; 103 only GB; 108 only LC. These three reuse the
@@ -383,7 +383,7 @@ namespace editor
                         atualizaDataGridHGI7000IR();
                     }
                 }
-                else if (tipoEquipamento == 112)
+                else if (tipoEquipamento == Testador.HP7100)
                 {
                     carregaHGI7000HPXML(config);
                     atualizaDataGridHGI7000HP();
@@ -393,17 +393,17 @@ namespace editor
                         atualizaDataGridHGI7000IR();
                     }
                 }
-                else if (tipoEquipamento == 103)
+                else if (tipoEquipamento == Testador.GBT7200)
                 {
                     carregaHGI7000GBXML(config);
                     atualizaDataGridHGI7000GB();
                 }
-                else if (tipoEquipamento == 108)
+                else if (tipoEquipamento == Testador.LCT7300)
                 {
                     carregaHGI7000LCXML(config);
                     atualizaDataGridHGI7000LC();
                 }
-                else if (tipoEquipamento == 51)
+                else if (tipoEquipamento == Testador.HG371)
                 {
                     // Code 51 loads the HG371 HP and GB tables; code 116 loads the same two plus
                     // TF.
@@ -412,7 +412,7 @@ namespace editor
                     atualizaDataGridHG371HP();
                     atualizaDataGridHG371GB();
                 }
-                else if (tipoEquipamento == 116)
+                else if (tipoEquipamento == Testador.HG371TF371)
                 {
                     carregaHG371HPXML(config);
                     carregaHG371GBXML(config);
@@ -421,7 +421,7 @@ namespace editor
                     atualizaDataGridHG371GB();
                     atualizaDataGridHG371TF();
                 }
-                else if (tipoEquipamento == 105)
+                else if (tipoEquipamento == Testador.LGI2000)
                 {
                     // Code 105 uses its own set of four tables: GB, LC, IR and TF.
                     carregaLGI2000GBXML(config);
