@@ -380,11 +380,11 @@ namespace CONTROLADOR
                 pacoteEnviar[4] = (byte)(ensaio.configTF.medidas[medidaIndex].limite_v&0xFF);
                 pacoteEnviar[5] = (byte)(ensaio.configTF.medidas[medidaIndex].limite_v >> 8);
                 // With any other control mode, bytes 6–7 are not written and keep earlier content.
-                if (ensaio.configTF.formaControle == 1)//Potência
+                if (ensaio.configTF.formaControle == 1)//Corrente
                 {
-                    ushort potLimite = (ushort)(ensaio.configTF.medidas[medidaIndex].limite_pi * 1000);
-                    pacoteEnviar[6] = (byte)(potLimite & 0xFF);
-                    pacoteEnviar[7] = (byte)(potLimite >> 8);
+                    ushort correnteLimite = (ushort)(ensaio.configTF.medidas[medidaIndex].limite_pi * 1000);
+                    pacoteEnviar[6] = (byte)(correnteLimite & 0xFF);
+                    pacoteEnviar[7] = (byte)(correnteLimite >> 8);
                 }
                 pacoteEnviar[8] = (byte)(ensaio.configTF.formaControle);
             }
@@ -628,16 +628,13 @@ namespace CONTROLADOR
             {
                 if (ensaio.testador == Testador.LGI2000)//Inoki
                 {
-                    ushort vTeste = pacoteRecebido[2];
                     // Only the low 4 bits of byte 3 belong to the voltage, giving 12 bits. The
                     // high nibble is used for fp in the non-Inoki branch.
-                    vTeste += (ushort)((pacoteRecebido[3]&0x0F) << 8);
-                    resultado.resultadoTF.medidas[resultadoIndex].v = vTeste;
                     resultado.resultadoTF.medidas[resultadoIndex].v = pacoteRecebido[2];
                     resultado.resultadoTF.medidas[resultadoIndex].v += (pacoteRecebido[3]&0x0F) << 8;
                     ushort iTeste = pacoteRecebido[4];
                     iTeste += (ushort)(pacoteRecebido[5] << 8);
-                    if (ensaio.configTF.formaControle == 1)//Potência
+                    if (ensaio.configTF.formaControle == 1)//Corrente
                         resultado.resultadoTF.medidas[resultadoIndex].i_p = iTeste / 1000d;
                     else
                         resultado.resultadoTF.medidas[resultadoIndex].i_p = iTeste;
@@ -655,15 +652,14 @@ namespace CONTROLADOR
                     resultado.resultadoTF.medidas[resultadoIndex].pap = pacoteRecebido[6];
                     // Only the low 6 bits of the high byte belong to pap and pat; their top 2 bits
                     // are part of fp.
-                    resultado.resultadoTF.medidas[resultadoIndex].pap += (ushort)((ushort)(pacoteRecebido[7]&0x3F) << 8);
+                    resultado.resultadoTF.medidas[resultadoIndex].pap += (ushort)((pacoteRecebido[7]&0x3F) << 8);
                     resultado.resultadoTF.medidas[resultadoIndex].pat = pacoteRecebido[8];
-                    resultado.resultadoTF.medidas[resultadoIndex].pat += (ushort)((ushort)(pacoteRecebido[9]&0x3F) << 8);
+                    resultado.resultadoTF.medidas[resultadoIndex].pat += (ushort)((pacoteRecebido[9]&0x3F) << 8);
 
                     // fp is an 8-bit signed value assembled from three places: bits 0–3 from byte
                     // 3's high nibble, bits 4–5 from byte 7's top bits, and bits 6–7 from byte 9's
                     // top bits. It is in hundredths. For example, 0x5A (90) gives 0.90.
-                    sbyte fp = (sbyte)((pacoteRecebido[3] >> 4) + ((pacoteRecebido[7]&0xC0) >> 2) + ((pacoteRecebido[9]&0xC0)));
-                    resultado.resultadoTF.medidas[resultadoIndex].fp = fp/100d;
+                    resultado.resultadoTF.medidas[resultadoIndex].fp = (sbyte)((pacoteRecebido[3] >> 4) + ((pacoteRecebido[7]&0xC0) >> 2) + ((pacoteRecebido[9]&0xC0)))/100d;
                 }
             }
             return retorno;
@@ -711,16 +707,14 @@ namespace CONTROLADOR
         {
             pacoteEnviar[0] = form1.testadorModelo;
             pacoteEnviar[1] = (byte)'o';
-            int retorno = solicitaRespostaEquipamento(3);
-            return retorno;
+            return solicitaRespostaEquipamento(3);
         }
 
         public int solicitaResultadoAEnviar()
         {
             pacoteEnviar[0] = form1.testadorModelo;
             pacoteEnviar[1] = (byte)'s';
-            int retorno = solicitaRespostaEquipamento(3);
-            return retorno;
+            return solicitaRespostaEquipamento(3);
         }
 
 

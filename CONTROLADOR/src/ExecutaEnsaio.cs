@@ -281,11 +281,11 @@ namespace CONTROLADOR
 			int numero_medidas = 0;
 			string s, label_tipo_ensaio;
 			bool erroMedida = false;
-            ushort millis=0;
+            ushort etapa=0;
 
             numero_medidas = 0;
 			erroMedida = false;
-			millis = 0;
+			etapa = 0;
 			if (ensaio.testador == Testador.HG371 || ensaio.testador == Testador.HG371TF371)
 				label_tipo_ensaio = "tensão suportável";
 			else
@@ -408,7 +408,7 @@ namespace CONTROLADOR
 							pai.painelIndicadorHP.atualiza(resultado, numero_medidas);
 
 						System.Threading.Thread.Sleep(400);
-						aguarda = pai.comunicacao.solicitaRespostaHP(this.ensaio, this.resultado, numero_medidas, ref millis, 20);
+						aguarda = pai.comunicacao.solicitaRespostaHP(this.ensaio, this.resultado, numero_medidas, ref etapa, 20);
 
 					}
 				}
@@ -1302,7 +1302,7 @@ namespace CONTROLADOR
 				{
 					pai.painelIndicadorLC.atualizaVAlim(resultado);
 
-					bool t = true;
+					bool dentroIntervalo = true;
 					if (this.ensaio.configLC.temModTrif)
 					{
 						// With the three-phase module all three phase voltages must lie inside the
@@ -1311,17 +1311,17 @@ namespace CONTROLADOR
 							resultado.resultadoLC.vAlimF2 < ensaio.configLC.valimMin || resultado.resultadoLC.vAlimF2 > ensaio.configLC.valimMax ||
 							resultado.resultadoLC.vAlimF3 < ensaio.configLC.valimMin || resultado.resultadoLC.vAlimF3 > ensaio.configLC.valimMax)
 						{
-							t = false;
+							dentroIntervalo = false;
 						}
 					}
 					else
 					{
 						if (resultado.resultadoLC.vAlim < ensaio.configLC.valimMin || resultado.resultadoLC.vAlim > ensaio.configLC.valimMax)
 						{
-							t = false;
+							dentroIntervalo = false;
 						}
 					}
-					if (t)
+					if (dentroIntervalo)
 					{
 						if (this.ensaio.configLC.temModTrif)
 						{
@@ -1710,7 +1710,7 @@ namespace CONTROLADOR
 		{
 			EscreveDelegate escrevedelegado = new EscreveDelegate(escreve);
             ushort teste = 0, resultado = 0, interno = 0;
-            ushort h, t;
+            ushort dezena, unidade;
 
             int q;
 
@@ -1718,14 +1718,14 @@ namespace CONTROLADOR
 			{
 				for (q = 0; q < 100; q++)
 				{
-                    h = (ushort)(q / 10);
-                    t = (ushort)(q % 10);
+                    dezena = (ushort)(q / 10);
+                    unidade = (ushort)(q % 10);
 
 					string s;
 
-					s = "Enviado: " + h.ToString() + t.ToString();
+					s = "Enviado: " + dezena.ToString() + unidade.ToString();
 
-					pai.comunicacao.pacoteDebug(h, t, ref teste, ref resultado, ref interno);
+					pai.comunicacao.pacoteDebug(dezena, unidade, ref teste, ref resultado, ref interno);
 
                     textoSaida.BeginInvoke(escrevedelegado, s, Color.Black);
 

@@ -50,7 +50,7 @@ namespace CONTROLADOR
             {
 
                 this.labelI.Visible = true;
-                this.labelFP.Visible = true; ;
+                this.labelFP.Visible = true;
                 this.labelPAT.Visible = true;
                 tableLayoutPanel4.Controls.Remove(labelFP);
                 tableLayoutPanel4.Controls.Remove(labelI);

@@ -63,9 +63,8 @@ namespace CONTROLADOR
    testador = ensaio.testador;
    temperaturaPreenchido = _form1.temperaturaPreenchida;
    umidadePreenchido = _form1.umidadePreenchida;
-   data = new DateTime();
    // The record is stamped with the time it was created from the running setup.
-   data = Convert.ToDateTime(DateTime.Now);
+   data = DateTime.Now;
 
    dadosTestador = _form1.config.dadosTestador;
    dadosCliente = _form1.config.dadosCliente;
@@ -384,8 +383,7 @@ namespace CONTROLADOR
     resultadoTF.medidas[0].pat += (short)(buffer[b++] << 8);
     // The power factor is a signed byte in hundredths. For example, 0x9C is -100, which gives
     // -1.00, and 0x50 gives 0.80.
-    sbyte sx = (sbyte)buffer[b++];
-    resultadoTF.medidas[0].fp = sx;
+    resultadoTF.medidas[0].fp = (sbyte)buffer[b++];
     resultadoTF.medidas[0].fp = resultadoTF.medidas[0].fp / 100d;
     resultadoTF.medidas[0].resultado = buffer[b++];
    }

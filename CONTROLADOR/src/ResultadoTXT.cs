@@ -20,7 +20,7 @@ namespace CONTROLADOR
         private Resultado resultado;
         private Boolean gravaArquivo;
         FileStream fs;
-        private StreamWriter sr;
+        private StreamWriter sw;
         private int numeroMedida;
         private String diretorioResultados;
         private Boolean tipoNome;
@@ -67,7 +67,7 @@ namespace CONTROLADOR
         {
             if (gravaArquivo)
             {
-                sr.WriteLine(linha);
+                sw.WriteLine(linha);
             }
             else
             {
@@ -158,18 +158,18 @@ namespace CONTROLADOR
             try
             {
                 fs = new FileStream(path, fm);
-                sr = new StreamWriter(fs, System.Text.Encoding.UTF8);
+                sw = new StreamWriter(fs, System.Text.Encoding.UTF8);
                 // The flag must be set before gerarTXT, or the report would go to the screen
                 // instead of the file.
                 gravaArquivo = true;
                 gerarTXT();
-                sr.Close();
+                sw.Close();
                 fs.Close();
             }
             catch (Exception ex)
             {
                 // A failure partway through still closes the file, so it is not left locked.
-                sr?.Close();
+                sw?.Close();
                 fs?.Close();
                 MessageBox.Show("Os resultados não puderam ser gravados no arquivo " + extensao.ToUpper() + ": " + path, "Erro de gravação", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 log.Error("Erro na gravação do arquivo: " + path);

@@ -48,7 +48,7 @@ namespace CONTROLADOR
             else if(r >=100)
             {
                 // Values from 100 to 999 are shown whole, e.g. 250 gives "250kR".
-                return ((double)r).ToString("F0") + "kR";
+                return r.ToString("F0") + "kR";
             }
             else
             {
@@ -62,7 +62,7 @@ namespace CONTROLADOR
         public static bool desativaDelegates = false;
         public static void SynchronizedInvoke(ISynchronizeInvoke sync, Action action)
         {
-            // If the invoke requi+d that we go through a synchronizing object, do so.
+            // If the invoke requires that we go through a synchronizing object, do so.
             if (Utils.desativaDelegates) return;
             // Invoke blocks the calling thread until the interface thread has run the action, and
             // exceptions from the action reach the caller.

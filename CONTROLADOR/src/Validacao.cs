@@ -41,16 +41,14 @@ namespace CONTROLADOR
                     // goes back to the pool.
                     using SqlConnection conn = new SqlConnection(connectionString);
                     conn.Open();
-                    string queryx = "INSERT INTO Validacao (datahora, usuario, tipo, obs) VALUES (@datahora, @usuario, @tipo, @obs)";
-                    SqlCommand sqlCommand = new SqlCommand(queryx, conn);
+                    SqlCommand sqlCommand = new SqlCommand("INSERT INTO Validacao (datahora, usuario, tipo, obs) VALUES (@datahora, @usuario, @tipo, @obs)", conn);
                     // The timestamp is sent as text in yyyyMMdd HH:mm:ss local time, and the
                     // column must accept that format.
                     sqlCommand.Parameters.AddWithValue("@datahora", DateTime.Now.ToString("yyyyMMdd HH:mm:ss"));
                     sqlCommand.Parameters.AddWithValue("@usuario", (object)user ?? DBNull.Value);
                     sqlCommand.Parameters.AddWithValue("@tipo", (object)tipo ?? DBNull.Value);
                     sqlCommand.Parameters.AddWithValue("@obs", (object)obs ?? DBNull.Value);
-                    SqlDataReader sqlReader = sqlCommand.ExecuteReader();
-                    sqlReader.Close();
+                    sqlCommand.ExecuteReader().Close();
                 }
                 catch (Exception ex)
                 {
@@ -78,8 +76,7 @@ namespace CONTROLADOR
                     writer.WriteElementString("servidor", servidor);
                     writer.WriteElementString("bd", bd);
                     writer.WriteElementString("adm", adm);
-                    string allcofiguradores = String.Join(",", configuradores);
-                    writer.WriteElementString("configuradores", allcofiguradores);
+                    writer.WriteElementString("configuradores", String.Join(",", configuradores));
                     writer.WriteEndElement();
                     writer.WriteEndDocument();
                 }

@@ -740,7 +740,7 @@ namespace editor
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
             this.Text = "Editor";
-            this.FormClosing += new FormClosingEventHandler(this.OnProcessExit);
+            this.FormClosing += new FormClosingEventHandler(this.Form1_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -151,17 +151,16 @@ namespace editor
             salvaEnsaioXML(nomeArquivoEditado);
             controlModificado = false;
         }
-        private void OnProcessExit(object sender, EventArgs e) 
+        private void Form1_FormClosing(object sender, EventArgs e) 
         {
             // The prompt appears only when something changed. It is Yes/No, so the exit goes on
             // either way.
             if (controlModificado)
             {
-                DialogResult dialogResult = MessageBox.Show("Deseja salvar as modificações feitas?", "Salvar", MessageBoxButtons.YesNo);
-                if (dialogResult == DialogResult.Yes)
+                if (MessageBox.Show("Deseja salvar as modificações feitas?", "Salvar", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // With no file name, the Save As dialog is shown. Cancelling it saves nothing.
-                    if (nomeArquivoEditado == null || nomeArquivoEditado.ToString().Equals(""))
+                    if (nomeArquivoEditado == null || nomeArquivoEditado.Equals(""))
                     {
                         salvarComoToolStripMenuItem_Click(null, null);
                     }
@@ -540,8 +539,7 @@ namespace editor
                 {
                     // Integer division by 1000 truncates, e.g. 2500000 becomes 2500 and 1999
                     // becomes 1.
-                    int valor_max = md.r_max / 1000;
-                    r_max = valor_max.ToString();
+                    r_max = (md.r_max / 1000).ToString();
                 }
                     
                 else r_max = "Não há";

@@ -260,18 +260,18 @@ namespace editor {
             // example, reading tipo from a file written here throws NullReferenceException.
             writer.WriteStartElement("ensaioIR");
 
-            ComboBox cbO;
+            ComboBox comboOrdemIR;
 
             // The IR run order is kept in comboBoxOrdem2 when radioButtonTestadorHP7100 is checked
             // and in comboBoxOrdem4 otherwise. carregaHGI7000IRXML makes the same choice from
             // geral/testador, so the two must stay in step or the order is restored into the other
             // box.
-            if (radioButtonTestadorHP7100.Checked) cbO = comboBoxOrdem2;
-            else cbO = comboBoxOrdem4;
+            if (radioButtonTestadorHP7100.Checked) comboOrdemIR = comboBoxOrdem2;
+            else comboOrdemIR = comboBoxOrdem4;
 
-            writer.WriteElementString("ordem", cbO.SelectedIndex.ToString());
+            writer.WriteElementString("ordem", comboOrdemIR.SelectedIndex.ToString());
 
-            if (cbO.SelectedIndex == 0) {
+            if (comboOrdemIR.SelectedIndex == 0) {
                 writer.WriteEndElement();
             }
             else {
@@ -295,22 +295,22 @@ namespace editor {
         }
 
         public void carregaHGI7000IRXML(XmlDocument doc) {
-            ComboBox cbO;
+            ComboBox comboOrdemIR;
 
             var testador = Convert.ToByte(doc.SelectNodes("/configEnsaio/geral/testador")[0].InnerText);
             // This must pick the same box that salvaHGI7000IRXML chose from the radio button. Any
             // testador other than HP7100 falls to comboBoxOrdem4, and Convert.ToByte throws
             // OverflowException above 255.
-            if (testador == Testador.HP7100) cbO = comboBoxOrdem2;
-            else cbO = comboBoxOrdem4;
+            if (testador == Testador.HP7100) comboOrdemIR = comboBoxOrdem2;
+            else comboOrdemIR = comboBoxOrdem4;
 
             // This is the box chosen above, so the same (byte) wrap and range rule apply as for
             // the other run-order boxes.
-            cbO.SelectedIndex = (byte) Convert.ToUInt32(
+            comboOrdemIR.SelectedIndex = (byte) Convert.ToUInt32(
                 doc.SelectNodes("/configEnsaio/ensaioIR/ordem")[0].InnerText);
 
             // With the test off, the previous IR measurements stay in the list.
-            if (cbO.SelectedIndex == 0) return;
+            if (comboOrdemIR.SelectedIndex == 0) return;
 
             var nMedidas = Convert.ToInt16(doc.SelectNodes("/configEnsaio/ensaioIR/quant")[0].InnerText);
 

@@ -534,8 +534,7 @@ namespace editor
 		/// </summary>
 		void comboBoxOrdem_DropDown(object sender, EventArgs e)
 		{
-			ComboBox temp = (ComboBox)sender;
- 			comboBoxOrdemIndexUltimo = temp.SelectedIndex;
+			comboBoxOrdemIndexUltimo = ((ComboBox)sender).SelectedIndex;
 		}
 
 		// Procura próxima ordem disponível na sequência de medidas

@@ -299,7 +299,7 @@ namespace editor
                 // Either case is handled by the catch below.
                 config.Load(nome);
                 XmlNodeList nodes;
-                String tipoPA;
+                String valor;
 
                 // Marca a caixa correta de tipo de equipamento
                 byte tipoEquipamento = Convert.ToByte(config.SelectNodes("/configEnsaio/geral/testador")[0].InnerText);
@@ -341,24 +341,24 @@ namespace editor
                 // LGI2000
                 if (tipoEquipamento == Testador.LGI2000)
                 {
-                    // tipoPA is reused for three different nodes: tipoPA, ClasseProt and Rede.
+                    // valor is reused for three different nodes: tipoPA, ClasseProt and Rede.
                     // These three nodes are required only when the tester is 105. A value that
                     // matches none of the listed strings leaves the current selection of that
                     // group unchanged. The comparison is exact and case-sensitive, so "bf" does
                     // not select BF.
-                    tipoPA = config.SelectNodes("/configEnsaio/geral/tipoPA")[0].InnerText;
-                    if (tipoPA == "B") { radioButtonPAB.Checked = true; }
-                    if (tipoPA == "BF") { radioButtonPABF.Checked = true; }
-                    if (tipoPA == "CF") { radioButtonPACF.Checked = true; }
-                    if (tipoPA == "0") { radioButtonPA0.Checked = true; }
-                    tipoPA = config.SelectNodes("/configEnsaio/geral/ClasseProt")[0].InnerText;
-                    if (tipoPA == "I") { radioButtonClasseProtI.Checked = true; }
-                    if (tipoPA == "II") { radioButtonClasseProtII.Checked = true; }
-                    if (tipoPA == "BAT") { radioButtonClasseProtBat.Checked = true; }
-                    tipoPA = config.SelectNodes("/configEnsaio/geral/Rede")[0].InnerText;
-                    if (tipoPA == "EIP") { radioButtonRedeEIP.Checked = true; }
-                    if (tipoPA == "CND") { radioButtonRedeCND.Checked = true; }
-                    if (tipoPA == "CAD") { radioButtonRedeCAD.Checked = true; }
+                    valor = config.SelectNodes("/configEnsaio/geral/tipoPA")[0].InnerText;
+                    if (valor == "B") { radioButtonPAB.Checked = true; }
+                    if (valor == "BF") { radioButtonPABF.Checked = true; }
+                    if (valor == "CF") { radioButtonPACF.Checked = true; }
+                    if (valor == "0") { radioButtonPA0.Checked = true; }
+                    valor = config.SelectNodes("/configEnsaio/geral/ClasseProt")[0].InnerText;
+                    if (valor == "I") { radioButtonClasseProtI.Checked = true; }
+                    if (valor == "II") { radioButtonClasseProtII.Checked = true; }
+                    if (valor == "BAT") { radioButtonClasseProtBat.Checked = true; }
+                    valor = config.SelectNodes("/configEnsaio/geral/Rede")[0].InnerText;
+                    if (valor == "EIP") { radioButtonRedeEIP.Checked = true; }
+                    if (valor == "CND") { radioButtonRedeCND.Checked = true; }
+                    if (valor == "CAD") { radioButtonRedeCAD.Checked = true; }
                 }
 
 

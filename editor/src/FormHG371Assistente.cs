@@ -62,17 +62,17 @@ namespace editor
             }
             else
                 this.form1.comboBoxOrdem2.SelectedIndex = 0;
-            this.form1.comboBoxOrdem1.SelectedIndex = (byte)(this.form1.comboBoxOrdem2.SelectedIndex + 1);
+            this.form1.comboBoxOrdem1.SelectedIndex = this.form1.comboBoxOrdem2.SelectedIndex + 1;
 
-            int num;
+            int quantMedidasHP;
             if (this.radioButtonClasseI.Checked)
-                num = 1;
+                quantMedidasHP = 1;
             else
-                num = (int)this.numericUpDownQuantGabNaoAterrado.Value;
-            for (index = 0; index < num; ++index)
+                quantMedidasHP = (int)this.numericUpDownQuantGabNaoAterrado.Value;
+            for (index = 0; index < quantMedidasHP; ++index)
             {
                 ConfigMedidaHG371HP configMedidaHg371Hp = new ConfigMedidaHG371HP();
-                if (num == 1)
+                if (quantMedidasHP == 1)
                     configMedidaHg371Hp.inicio = true;
                 else
                 {

@@ -58,7 +58,7 @@ namespace editor
                 form1.comboBoxOrdem2.SelectedIndex = 0;
             }
 
-            form1.comboBoxOrdem3.SelectedIndex = (byte) (form1.comboBoxOrdem2.SelectedIndex + 1);
+            form1.comboBoxOrdem3.SelectedIndex = form1.comboBoxOrdem2.SelectedIndex + 1;
 
             ConfigMedidaHGI7000LC medidaHGI7000LC;
             if (radioButtonClasseI.Checked)
@@ -280,7 +280,7 @@ namespace editor
             }
 
             // This must run after comboBoxOrdem3 is set, since it chains from that index.
-            form1.comboBoxOrdem1.SelectedIndex = (byte) (form1.comboBoxOrdem3.SelectedIndex + 1);
+            form1.comboBoxOrdem1.SelectedIndex = form1.comboBoxOrdem3.SelectedIndex + 1;
             ConfigMedidaHGI7000HP medidaHGI7000HP;
             if (radioButtonClasseI.Checked)
             {

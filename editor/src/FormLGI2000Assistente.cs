@@ -69,9 +69,9 @@ namespace editor
 
             // Run order: ground, insulation, leakage, functional; each position follows the one
             // before it.
-            form1.comboBoxOrdem3.SelectedIndex = (byte)(form1.comboBoxOrdem1.SelectedIndex + 1);
-            form1.comboBoxOrdem2.SelectedIndex = (byte)(form1.comboBoxOrdem3.SelectedIndex + 1);
-            form1.comboBoxOrdem4.SelectedIndex = (byte)(form1.comboBoxOrdem2.SelectedIndex + 1);
+            form1.comboBoxOrdem3.SelectedIndex = form1.comboBoxOrdem1.SelectedIndex + 1;
+            form1.comboBoxOrdem2.SelectedIndex = form1.comboBoxOrdem3.SelectedIndex + 1;
+            form1.comboBoxOrdem4.SelectedIndex = form1.comboBoxOrdem2.SelectedIndex + 1;
 
             // Resistances in kR and leakage currents in uA; class II needs the higher insulation
             // and the lower equipment leakage limit.

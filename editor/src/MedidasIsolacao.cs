@@ -57,11 +57,11 @@ namespace editor
             {
                 // NumericUpDown.Value throws ArgumentOutOfRangeException outside 1..1000, so a stored
                 // tempo outside the designer range makes the dialog fail to open.
-                numericUpDownTempo.Value = (decimal)medida.tempo;
+                numericUpDownTempo.Value = medida.tempo;
                 // Rmax is bounded 1001..100000001; the top value, one above Rmin's maximum, is the
                 // position that shows the "Não há" overlay.
-                numericUpDownRmax.Value = (decimal)medida.r_max;
-                numericUpDownRmin.Value = (decimal)medida.r_min;
+                numericUpDownRmax.Value = medida.r_max;
+                numericUpDownRmin.Value = medida.r_min;
             }
 
             medida.preencheControles(controlInstrucaoImagemObs1, checkBoxInicioAuto);
@@ -413,12 +413,12 @@ namespace editor
             {
                 // Tempo1 and Tempo2 keep the default maximum of 100, and Tempo2 has minimum 2; a
                 // stored value outside these ranges throws here.
-                numericUpDownTempo1.Value = (decimal)medida.tempo1;
-                numericUpDownTempo2.Value = (decimal)medida.tempo2;
+                numericUpDownTempo1.Value = medida.tempo1;
+                numericUpDownTempo2.Value = medida.tempo2;
                 // Imax is limited to 10..5000 and Imin to 0..4999, so Imin can still be set above
                 // Imax; nothing here checks their order.
-                numericUpDownImax.Value = (decimal)medida.i_max;
-                numericUpDownImin.Value = (decimal)medida.i_min;
+                numericUpDownImax.Value = medida.i_max;
+                numericUpDownImin.Value = medida.i_min;
             }
                       
             medida.preencheControles(controlInstrucaoImagemObs1, checkBoxInicioAuto);

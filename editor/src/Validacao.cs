@@ -46,8 +46,7 @@ namespace editor
                     command.Parameters.AddWithValue("@obs", (object)obs ?? DBNull.Value);
                     // Any failure from opening through executing lands in the catch, which only
                     // warns; nothing is retried or rethrown.
-                    SqlDataReader reader = command.ExecuteReader();
-                    reader.Close();
+                    command.ExecuteReader().Close();
                 }
                 catch (Exception)
                 {
