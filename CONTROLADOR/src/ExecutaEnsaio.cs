@@ -959,7 +959,7 @@ namespace CONTROLADOR
 				s += System.Convert.ToString(ensaio.configLC.valimMax) + "V";
 				textoSaida.BeginInvoke(escrevedelegado, s, Color.Black);
 
-				// Testers other than 0x69 need the supply voltage inside valimMin..valimMax before
+				// Testers other than LGI2000 need the supply voltage inside valimMin..valimMax before
 				// leakage measurements; failing or cancelling this check cancels the whole run.
 				if (!leituraAlimentacaoLCT())
 				{
@@ -1521,7 +1521,7 @@ namespace CONTROLADOR
 					if (resultado.resultadoTF.medidas[numero_medidas].v > ensaio.configTF.medidas[numero_medidas].v_max) resultado.resultadoTF.medidas[numero_medidas].resultado = 1;
 					else if (resultado.resultadoTF.medidas[numero_medidas].v < ensaio.configTF.medidas[numero_medidas].v_min) resultado.resultadoTF.medidas[numero_medidas].resultado = 2;
 
-					// Tester 0x69 checks voltage first, then either power or current depending on
+					// LGI2000 checks voltage first, then either power or current depending on
 					// formaControle; a power or current failure overrides a voltage failure code.
 					if (this.resultado.testador == Testador.LGI2000)
 					{

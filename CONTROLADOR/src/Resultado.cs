@@ -125,9 +125,9 @@ namespace CONTROLADOR
     dadosTestador.mostrarRelatorio = true;
    }
 
-   // The model code picks the dump layout. 105 uses the LGI2000 layout, and 51 or 116 use the
-   // HG371 layout. Every other code falls through to the HGI7000 layout, so a new model with a
-   // different layout needs its own branch here.
+   // The model code picks the dump layout. LGI2000 uses its own layout, and HG371 or HG371+TF371
+   // use the HG371 layout. Every other code falls through to the HGI7000 layout, so a new model
+   // with a different layout needs its own branch here.
    if (_form1.testadorModelo == Testador.LGI2000) resultadoEEPROMExtraiLGI2000(_form1, buffer);
    else if (_form1.testadorModelo == Testador.HG371 || _form1.testadorModelo == Testador.HG371TF371) resultadoEEPROMExtraiHG371(_form1, buffer);
    else resultadoEEPROMExtraiHGI7000(_form1, buffer);

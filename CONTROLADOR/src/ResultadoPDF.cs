@@ -686,7 +686,7 @@ namespace CONTROLADOR
                     string configura = "";
                     if ((resultado.testador == Testador.HGI7000) || (resultado.testador == Testador.HP7100))
                     {
-                        // For testador 104 or 112, the ramp-up step is listed only when tempoS is
+                        // For HGI7000 or HP7100, the ramp-up step is listed only when tempoS is
                         // nonzero and the ramp-down step only when tempoD is nonzero. Example: vI
                         // 500, tempoS 2, v 1500, tempo 60, tempoD 0, iMax 5, freq 60 gives "500V
                         // 2s / 1500V 60s5mA 60Hz".
@@ -840,7 +840,7 @@ namespace CONTROLADOR
 
                 if (mostraConfig)
                 {
-                    // For testador 105, GB config prints an extra line for the figure reference,
+                    // For LGI2000, GB config prints an extra line for the figure reference,
                     // so it reserves 3 lines instead of 2.
                     if (resultado.testador == Testador.LGI2000) alturaMedidaPrincipal = alturaMedidaPrincipal + 3;
                     else alturaMedidaPrincipal = alturaMedidaPrincipal + 2;
@@ -903,7 +903,7 @@ namespace CONTROLADOR
                 string strR;
                 if (resultado.resultadoGB.medidas[i].r != 65535) strR = resultado.resultadoGB.medidas[i].r.ToString();
                 else strR = "SUP ";
-                // The current unit differs by tester: mA for testador 105 and A for the rest.
+                // The current unit differs by tester: mA for LGI2000 and A for the rest.
                 if (resultado.testador == Testador.LGI2000)
                     gfx.DrawString("Leituras:   " + resultado.resultadoGB.medidas[i].i + "mA    " + strR + " mOhms", fontTextoBold, XBrushes.Black, new XRect(104, offset, 395, lineHeight), XStringFormats.Center);
                 else
@@ -1092,7 +1092,7 @@ namespace CONTROLADOR
                 // TF never reserves a line for an observation because the functional test draws
                 // none.
                 alturaMedidaPrincipal = 1;
-                // Config takes the label plus one line for testador 105, plus two for the others.
+                // Config takes the label plus one line for LGI2000, plus two for the others.
                 if (mostraConfig) alturaMedidaPrincipal = alturaMedidaPrincipal + (resultado.testador == Testador.LGI2000 ? 2 : 3);
                 if (mostraInstru)
                 {

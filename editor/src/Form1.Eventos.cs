@@ -160,7 +160,7 @@ namespace editor
                 if (MessageBox.Show("Deseja salvar as modificações feitas?", "Salvar", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // With no file name, the Save As dialog is shown. Cancelling it saves nothing.
-                    if (nomeArquivoEditado == null || nomeArquivoEditado.Equals(""))
+                    if (string.IsNullOrEmpty(nomeArquivoEditado))
                     {
                         salvarComoToolStripMenuItem_Click(null, null);
                     }
